@@ -513,9 +513,9 @@ namespace REX.DSteelConnGussTruss
                 {
                         "Bar12_bar12_LUp_Welded","Bar12_bar12_2LUp_Welded","Bar12_bar12_LDown_Welded","Bar12_bar12_2LDown_Welded",
                         "Bar12_bar12_CWeb_Welded","Bar12_bar12_2CWeb_Welded","Bar12_bar12_CUp_Welded","Bar12_bar12_2CUp_Welded",
-                        "Bar12_bar12_CDown_Welded","Bar12_bar12_2CDown_Welde" ,"Bar12_bar12_LUp_Bolted","Bar12_bar12_2LUp_Bolted",
+                        "Bar12_bar12_CDown_Welded","Bar12_bar12_2CDown_Welded","Bar12_bar12_LUp_Bolted","Bar12_bar12_2LUp_Bolted",
                         "Bar12_bar12_LDown_Bolted","Bar12_bar12_2LDown_Bolted","Bar12_bar12_CWeb_Bolted","Bar12_bar12_2CWeb_Bolted",
-                        "Bar12_bar12_CUp_Bolted","Bar12_bar12_2CUp_Bolted","Bar12_bar12_CDown_Bolted","Bar12_bar12_2CDown_Bolte",
+                        "Bar12_bar12_CUp_Bolted","Bar12_bar12_2CUp_Bolted","Bar12_bar12_CDown_Bolted","Bar12_bar12_2CDown_Bolted",
                 };
 
                 var weldedC = new string[]
