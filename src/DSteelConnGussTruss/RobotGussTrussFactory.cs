@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using REX.Common;
-using RobotOM = Interop.RobotOM;
+using RobotOM;
 using Autodesk.REX.Framework;
 using REX.Common.Robot.Tools;
 

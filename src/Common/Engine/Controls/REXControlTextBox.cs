@@ -1,7 +1,5 @@
 using System;
-using REX.DesignData;
 using REX.Controls.Common;
-using REX.DesignData.Common;
 
 using System.Windows.Forms;
 using System.Drawing;

@@ -1,29 +1,16 @@
 using Autodesk.REX.Framework;
-using REX.DesignData;
-using REX.DesignData.Graphic;
-using REX.DesignData.Graphic.Shapes;
-using REX.DesignData.Common;
 
 using System.Windows.Forms;
 
 using REX.Controls.Forms;
+using CREXEditbox = REX.Controls.Forms.CREXEditbox;
 using System.Drawing;
 using REX.Common;
 using REX.Controls.Common;
-using Autodesk.REX.Framework.GeomAPI.Mathematics;
-using Autodesk.REX.Framework.GeomAPI.Geometry;
 
-using REX.StaticResult.WS.Common;
-using REX.StaticResult.WS.Section;
-using REX.StaticResult.WS.Engine;
 using REX.Common.Engine;
-using REX.Common.WS;
 
 using System.Linq;
-using REX.StaticResult.WS.ControlData;
-using REX.Common.Grouping;
-using REX.DesignData.Common.Probability;
-using REX.Controls.Common.EditBoxConnector;
 
 namespace REX.Common.Engine.Controls
 {
@@ -169,7 +156,8 @@ namespace REX.Common.Engine.Controls
 
                 // CREXEditbox controls
                 CREXEditbox.EditBox intSecDiam = oCnt as CREXEditbox.EditBox;
-                if (null != intSecDiam)
+                // A REXEditBox is an EditBox too; it follows its own rule below.
+                if (null != intSecDiam && !(oCnt is REXEditBox))
                 {
                     // Foreground hiding is set on every edit box first. The Tag test below decides
                     // whether Enabled changes at all.

@@ -1,4 +1,3 @@
-using Autodesk.REX.Framework.Application.Controls;
 using RobotOM;
 using System;
 using System.Windows.Forms;

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Autodesk.REX.Framework.Application.Controls;
 using RobotOM;
 using REX.Common.Robot.Tools;
 using REX.Common.Engine.Controls;

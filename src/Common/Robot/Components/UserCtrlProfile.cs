@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Autodesk.REX.Framework.Application.Controls;
 using RobotOM;
 using REX.Common.Robot.Tools;
 using REX.Common.Engine.Controls;

@@ -108,7 +108,7 @@ namespace REX.Controls.Forms.CREXEditbox
         /// Represents original standard color for the Control.
         /// 
         /// </summary>
-        private Color _default_bg_neutral_color;
+        protected Color _default_bg_neutral_color;
         /// <summary>
         /// Represents default ColorBackgroundOK property value.
         /// 
@@ -1656,7 +1656,7 @@ namespace REX.Controls.Forms.CREXEditbox
             if (UnitSymbol.Length > 0)
             {
                 // mm, cm, m, km
-                str = str.Replace(UnitSymbol, "");
+                str = System.Text.RegularExpressions.Regex.Replace(str, "(?<![a-zA-Z])" + System.Text.RegularExpressions.Regex.Escape(UnitSymbol) + "(?![a-zA-Z])", "");
 
                 string orig = str;
                 if (this.UnitSymbol == @"mm")

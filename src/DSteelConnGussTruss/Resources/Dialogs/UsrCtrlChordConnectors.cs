@@ -90,7 +90,7 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
             usrCtrlConnectorsLeft.SetParameters(Ext, cParLeft, m_Data);
             usrCtrlConnectorsRight.SetParameters(Ext, cParRight, m_Data);
 
-            usrCtrlConnectorsRight.Visible = (isDiagonal || ((m_DiagSections != DiagSections.post) && (m_Data.globalParams.connectionType != Data.ConnectionType.UNILATERAL) && !m_Data.gussetFlange.isContinuous12line));
+            usrCtrlConnectorsRight.Visible = (isDiagonal || ((m_DiagSections != DiagSections.post) && (m_Data.globalParams.connectionType != Data.GlobalParams.ConnectionType.simple) && !m_Data.gussetFlange.isContinuous12line));
         }
 
         public void SetLayout()
@@ -204,7 +204,7 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
 
             // Same visibility rule as in SetParameters, recomputed here so it follows changes to
             // the connection type or gusset continuity.
-            usrCtrlConnectorsRight.Visible = (isDiagonal || ((m_DiagSections != DiagSections.post) && (m_Data.globalParams.connectionType != Data.ConnectionType.UNILATERAL) && !m_Data.gussetFlange.isContinuous12line));
+            usrCtrlConnectorsRight.Visible = (isDiagonal || ((m_DiagSections != DiagSections.post) && (m_Data.globalParams.connectionType != Data.GlobalParams.ConnectionType.simple) && !m_Data.gussetFlange.isContinuous12line));
 
             usrCtrlConnectorsLeft.SetProperControls(barL.exist, barBoltedL, isContinuous);
             usrCtrlConnectorsRight.SetProperControls(barR.exist, barBoltedR, isContinuous);
