@@ -58,7 +58,7 @@ namespace REX.DSteelConnGussComponents
             m_ControlRobotProfile.SetLayout(m_Diag.section, SetSectionDialog);
             foreach (REXEditBox box in new[] { heightEditBox, widthEditBox, flangeThickEditBox, webThickEditBox, radiusEditBox, offsetEditBox })
                 dfm.AddUnitObject(box, EUnitType.UT_LENGTH, 1);
-            dfm.AddUnitObject(angleEditBox, EUnitType.UT_ANGLE, 1);
+            dfm.AddUnitObject(angleEditBox, EUnitType.UT_Angle, 1);
         }
 
         /// <summary>
@@ -175,12 +175,13 @@ namespace REX.DSteelConnGussComponents
             resources.ApplyResources(this.m_ControlRobotProfile, "m_ControlRobotProfile");
             this.m_ControlRobotProfile.Name = "m_ControlRobotProfile";
             //
-            // the section's dimensions are shown, not edited
+            // the edit boxes hold numbers; the section's dimensions are shown, not edited
             //
-            foreach (REXEditBox box in new[] { heightEditBox, widthEditBox, flangeThickEditBox, webThickEditBox, radiusEditBox })
+            foreach (REXEditBox box in new[] { heightEditBox, widthEditBox, flangeThickEditBox, webThickEditBox, radiusEditBox, angleEditBox, offsetEditBox })
             {
-                box.ReadOnly = true;
-                box.TabStop = false;
+                box.DataType = REX.Controls.Common.EControlType.RealNumber;
+                box.ReadOnly = box != angleEditBox && box != offsetEditBox;
+                box.TabStop = !box.ReadOnly;
             }
             resources.ApplyResources(this.heightEditBox, "heightEditBox");
             this.heightEditBox.Name = "heightEditBox";

@@ -137,6 +137,7 @@ namespace Autodesk.REX.Framework
             foreach (var item in Extension.Layout.Items.Where(i => i.Control != null))
                 page = new Size(Math.Max(page.Width, item.Control.Width), Math.Max(page.Height, item.Control.Height));
             Form.ClientSize = new Size(m_List.Width + page.Width, page.Height + buttons.Height);
+            Form.StartPosition = FormStartPosition.Manual;   // the extension places its window (Location)
             if (string.IsNullOrEmpty(Form.Text))
                 Form.Text = Extension.OnGetText("REX_ModuleDescription");
 

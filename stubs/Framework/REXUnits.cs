@@ -2,7 +2,6 @@
 // conversion comes from the one table of units below and the display unit of each unit type.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using Autodesk.Common;
 
 namespace Autodesk.REX.Framework

@@ -4,7 +4,6 @@ using REX.DSteelConnGuss;
 using REX.DSteelConnGussTruss.Properties;
 using DiagPosition = REX.DSteelConnGuss.Data.DiagPosition;
 using static REX.DSteelConnGuss.Data;
-using REX.DSteelConnGuss.Primitives;
 
 namespace REX.DSteelConnGussTruss.Resources.Dialogs
 {
