@@ -99,7 +99,7 @@ namespace Autodesk.REX.Framework
 
         /// <summary>
         /// image: the item's own image, or null for the image at imageIndex in Layout.Images.
-        /// The item starts visible when its control is.
+        /// The item starts listed; the extension hides the pages that do not apply.
         /// </summary>
         public REXLayoutItem(LayoutType type, string name, string parentName, string text, long options, Control control, Image image, int imageIndex)
         {
@@ -108,7 +108,7 @@ namespace Autodesk.REX.Framework
             Control = control;
             Image = image;
             ImageIndex = imageIndex;
-            Visible = control == null || control.Visible;
+            Visible = true;
         }
 
         public string Name { get; }

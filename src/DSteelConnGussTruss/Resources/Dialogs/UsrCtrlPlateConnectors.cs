@@ -5,6 +5,7 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
     using System.Windows.Forms;
     using Autodesk.REX.Framework;
     using REX.Common;
+    using REX.Controls.Common;
     using REX.Controls.Forms;
     using REX.DSteelConnGuss;
 
@@ -128,9 +129,9 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
             weldTypeComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(150, 20), Size = new Size(130, 21) };
             weldTypeComboBox.Items.AddRange(new object[] { "Groove", "Fillet" });
             AddLabel(weldsGroupBox, "Thickness a", 12, 46);
-            thickAEditBox = new REXEditBox { Location = new Point(150, 46), Size = new Size(130, 20) };
+            thickAEditBox = new REXEditBox { DataType = EControlType.Double, Location = new Point(150, 46), Size = new Size(130, 20) };
             AddLabel(weldsGroupBox, "Thickness b", 12, 72);
-            thickBEditBox = new REXEditBox { Location = new Point(150, 72), Size = new Size(130, 20) };
+            thickBEditBox = new REXEditBox { DataType = EControlType.Double, Location = new Point(150, 72), Size = new Size(130, 20) };
             weldsGroupBox.Controls.Add(weldTypeComboBox);
             weldsGroupBox.Controls.Add(thickAEditBox);
             weldsGroupBox.Controls.Add(thickBEditBox);
