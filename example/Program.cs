@@ -77,8 +77,8 @@ static class Program
         var p = j.GussetPlate;
         p.Material = "S235"; p.Length = 600; p.Height = 300; p.Thick = 10;
         p.H1 = p.H2 = 50; p.B1 = p.B2 = 50; p.VOffset = 0; p.HOffset = 0; p.EV = 20;
-        Bar(j.FlangeLeft, "2L 100x50x8", 0, 60);
-        Bar(j.FlangeRight, "2L 100x50x8", 180, 60);
+        Bar(j.FlangeLeft, "2L 100x50x8", 180, 60);
+        Bar(j.FlangeRight, "2L 100x50x8", 0, 60);
         Bar(j.DiagonalLeft, "2L 50x50x5", 135, 25);
         Bar(j.DiagonalUp, "L 50x50x5", 90, 25);
         Bar(j.DiagonalRight, "2L 50x50x5", 45, 25);
