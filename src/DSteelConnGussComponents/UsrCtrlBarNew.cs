@@ -27,7 +27,7 @@ namespace REX.DSteelConnGussComponents
         ResourceManager m_ResourceManager;
         RobotOM.RJointConnectionInfo m_JointInfo;
         RobotOM.RJointProfile m_Profile;
-        Data.DiagPosition[] m_Positions = new Data.DiagPosition[0]; //!< the positions the combo offers, in its order
+        Data.DiagPosition[] m_Positions; //!< the positions the combo offers, in its order
         bool onSetDialogFlag;
 
         public UsrCtrlBarNew()
@@ -36,8 +36,8 @@ namespace REX.DSteelConnGussComponents
         }
 
         /// <summary>
-        /// Must run before SetLayout. The control edits diag in place; figIndex is the bar's
-        /// number on the page's picture.
+        /// Must run before SetLayout. The control edits diag in place and needs neither data nor
+        /// figIndex (the bar's number on the page's picture).
         /// </summary>
         public void SetProperties(REXExtension Ext, Data.DiagParams diag, Data data, string[] combos,
             Action<PictureBox, bool> manageBitmaps, PictureBox pictureBox, ResourceManager resourceManager, int figIndex)

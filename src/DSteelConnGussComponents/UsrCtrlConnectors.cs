@@ -167,10 +167,10 @@ namespace REX.DSteelConnGussComponents
 
             int k = m_Connector.nb;
             // The spacing list always holds nb - 1 gaps. Missing gaps repeat the last stored gap,
-            // or 60 when none is stored, and extra gaps are dropped. For example, nb = 4 with
+            // or 60 mm (0.06 in base units) when none is stored, and extra gaps are dropped. For example, nb = 4 with
             // spacing [70] gives [70, 70, 70], and nb = 2 with [50, 60] gives [50]. An nb of 1 or
             // less gives an empty list.
-            double minimumRow = m_Connector.spacing.Count > 0 ? m_Connector.spacing[m_Connector.spacing.Count - 1] : 60;
+            double minimumRow = m_Connector.spacing.Count > 0 ? m_Connector.spacing[m_Connector.spacing.Count - 1] : 0.06;
             for (int i = 0; i < k - 1; i++)
                 rows_tmp.Add( i < m_Connector.spacing.Count ? m_Connector.spacing[i] : minimumRow );
 
@@ -306,7 +306,7 @@ namespace REX.DSteelConnGussComponents
             // This only refreshes the spacing box to nb - 1 gaps, padded as in UpdateRows.
             // m_Connector.spacing is left unchanged. The box text must parse as an integer.
             int k = System.Convert.ToInt32(nbEditBox.Text);
-            double minimumRow = m_Connector.spacing.Count > 0 ? m_Connector.spacing[m_Connector.spacing.Count - 1] : 60;
+            double minimumRow = m_Connector.spacing.Count > 0 ? m_Connector.spacing[m_Connector.spacing.Count - 1] : 0.06;
             for (int i = 0; i < k - 1; i++)
                 rows_tmp.Add(i < m_Connector.spacing.Count ? m_Connector.spacing[i] : minimumRow);
 
@@ -320,7 +320,7 @@ namespace REX.DSteelConnGussComponents
 
             int k = System.Convert.ToInt32(nbEditBox.Text);
             // Padding uses the last gap stored before the edit, not the last gap typed.
-            double minimumRow = m_Connector.spacing.Count > 0 ? m_Connector.spacing[m_Connector.spacing.Count - 1] : 60;
+            double minimumRow = m_Connector.spacing.Count > 0 ? m_Connector.spacing[m_Connector.spacing.Count - 1] : 0.06;
             m_Connector.spacing.Clear();
             for (int i = 0; i < k - 1; i++)
                 m_Connector.spacing.Add(i < rows_tmp.Count ? rows_tmp[i] : minimumRow);

@@ -455,7 +455,7 @@ namespace REX.DSteelConnGussTruss
             switch (jointDiag.Position)
             {
                 case RobotOM.IRJointGussetDiagonalePositionType.I_JGDP_ALONG_LONGER_EDGE:
-                    par.diagPosition = DSteelConnGuss.Data.DiagPosition.flange;
+                    par.diagPosition = DSteelConnGuss.Data.DiagPosition.long_arm;
                     if (IsIsoscelesProfile)
                     {
                         par.diagPosition = DSteelConnGuss.Data.DiagPosition.isosceles;
@@ -465,10 +465,9 @@ namespace REX.DSteelConnGussTruss
                         par.diagPosition = DSteelConnGuss.Data.DiagPosition.web;
                     }
                     break;
-                // There is no channel branch here. A rotated channel on the longer edge is read as
-                // flange_rot.
+                // A rotated channel on the longer edge is read as flange_rot.
                 case RobotOM.IRJointGussetDiagonalePositionType.I_JGDP_ALONG_LONGER_EDGE_ROTATED:
-                    par.diagPosition = DSteelConnGuss.Data.DiagPosition.flange_rot;
+                    par.diagPosition = isChannelProfile ? DSteelConnGuss.Data.DiagPosition.flange_rot : DSteelConnGuss.Data.DiagPosition.long_arm_rot;
                     if (IsIsoscelesProfile)
                     {
                         par.diagPosition = DSteelConnGuss.Data.DiagPosition.isosceles_rot;

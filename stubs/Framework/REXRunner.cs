@@ -175,6 +175,8 @@ namespace Autodesk.REX.Framework
             Control control = layout.Current?.Control;
             if (m_Page.Controls.Count == 0 || m_Page.Controls[0] != control)
             {
+                foreach (Control page in m_Page.Controls)
+                    page.Visible = false;   // the page left is hidden (pages act on VisibleChanged)
                 m_Page.Controls.Clear();
                 if (control != null)
                 {

@@ -17,13 +17,13 @@ namespace REX.Common.Robot.Tools
         }
 
         /// <summary>
-        /// Replaces the list with the first count values of the vector, converted from the given
-        /// interface unit to base units.
+        /// Replaces the list with the first count values of the vector (as many as it holds),
+        /// converted from the given interface unit to base units.
         /// </summary>
         public static void Convert(RJointDoubleVector vector, ref List<double> list, int count, EUnitType unit, REXExtension ext)
         {
             list = new List<double>();
-            for (int i = 1; i <= count; i++)
+            for (int i = 1; i <= count && i <= vector.Count; i++)
                 list.Add(ext.Units.BaseFromInterface(vector.Get(i), unit));
         }
 

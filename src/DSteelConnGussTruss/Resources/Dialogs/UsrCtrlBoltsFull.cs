@@ -183,7 +183,7 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
 
         /// <summary>
         /// Rebuilds the spacing box to hold nb - 1 spacings, one between each pair of adjacent
-        /// bolts. Existing spacings are kept and missing ones repeat the last stored spacing, or 60
+        /// bolts. Existing spacings are kept and missing ones repeat the last stored spacing, or 60 mm
         /// if none is stored. With pp = [50, 70] and nb = 5 the box shows 50; 70; 70; 70. With nb =
         /// 1 it shows an empty list. Only the box changes here; m_Bolts.pp is not touched.
         /// </summary>
@@ -191,7 +191,7 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
         {
             var pp = new List<double>();
             int nb = System.Convert.ToInt32(nbEditBox.Text);
-            double ppdef = m_Bolts.pp.Count > 0 ? m_Bolts.pp[m_Bolts.pp.Count - 1] : 60;
+            double ppdef = m_Bolts.pp.Count > 0 ? m_Bolts.pp[m_Bolts.pp.Count - 1] : 0.06;
             for (int i = 0; i < nb - 1; i++)
             {
                 pp.Add(i < m_Bolts.pp.Count ? m_Bolts.pp[i] : ppdef);
@@ -207,7 +207,7 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
             int nb = System.Convert.ToInt32(nbEditBox.Text);
             // The fallback must be read before the Clear below, so padding repeats the previously
             // stored last spacing.
-            double ppdef = m_Bolts.pp.Count > 0 ? m_Bolts.pp[m_Bolts.pp.Count - 1] : 60;
+            double ppdef = m_Bolts.pp.Count > 0 ? m_Bolts.pp[m_Bolts.pp.Count - 1] : 0.06;
             m_Bolts.pp.Clear();
             for (int i = 0; i < nb - 1; i++)
             {
