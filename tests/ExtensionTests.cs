@@ -115,6 +115,21 @@ public class ExtensionTests
         Assert.Equal(IRJointGussetFixType.I_JGF_TO_UPPER_EDGE, Flange.FixType_DiagonalRight);
     }
 
+    [Theory]
+    [InlineData(IRJointGussetDiagonalePositionType.I_JGDP_ALONG_LONGER_EDGE)]
+    [InlineData(IRJointGussetDiagonalePositionType.I_JGDP_ALONG_LONGER_EDGE_ROTATED)]
+    public void AnUnequalAngleKeepsItsPositionThroughOk(IRJointGussetDiagonalePositionType position)
+    {
+        Start(false);
+        var joint = Flange;
+        joint.DiagonalUp.Profile.Section = "L 100x50x8";
+        joint.DiagonalUp.Position = position;
+        joint.SetToRobot(Server.GetInfo(-1));
+        runner.Notify("RASS:UpdateParams");
+        Assert.True(runner.Ok());
+        Assert.Equal(position, Flange.DiagonalUp.Position);
+    }
+
     [Fact]
     public void BarAngleAndOffsetWrittenBackInDegreesAndMillimetres()
     {
