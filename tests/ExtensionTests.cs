@@ -201,6 +201,18 @@ public class ExtensionTests
         Assert.Equal(IRJointWeldType.I_JWT_FILLET, a.WeldType);
     }
 
+    [Fact]
+    public void BarMaterialPickedKeptWhenAnotherPageIsOpened()
+    {
+        Start(false);
+        runner.Form.Show();
+        ext.Layout.SelectLayout("L4");
+        ext.CtrlPostBar.usrCtrlBarLeft.m_ControlRobotProfile.usrCtrlProfile.materialCombo.SelectedItem = "S355";
+        ext.Layout.SelectLayout("L1");
+        Assert.True(runner.Ok());
+        Assert.Equal("S355", Flange.DiagonalUp.Profile.Material);
+    }
+
     [Theory]
     [InlineData("1", "Gusset 1")]
     [InlineData("7", "Gusset 1")]

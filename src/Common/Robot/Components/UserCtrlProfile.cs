@@ -108,6 +108,7 @@ namespace REX.Common.Robot.Components
 
         public void SetDialog(RobotOM.RJointProfile profile, RobotOM.RJointConnectionInfo JointInfo)
         {
+            onSetDialogFlag = true;
             m_Profile = profile;
             m_JointInfo = JointInfo;
     
@@ -136,6 +137,7 @@ namespace REX.Common.Robot.Components
             {
                 this.materialCombo.SelectedIndex = ind;
             }
+            onSetDialogFlag = false;
 
         }
 
@@ -150,6 +152,7 @@ namespace REX.Common.Robot.Components
 
         #region Variables
         private ControlMode controlMode;
+        bool onSetDialogFlag;
         public REX.Common.Robot.Tools.SectionParams m_Section;
         RobotOM.RJointProfile m_Profile;
         RobotOM.RJointConnectionInfo m_JointInfo;
@@ -181,6 +184,17 @@ namespace REX.Common.Robot.Components
             }
         }
 
+        /// <summary>
+        /// Stores the material as it is picked, so a later SetDialog (leaving the page) shows it
+        /// again. Loading and a cleared selection store nothing.
+        /// </summary>
+        private void materialCombo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (onSetDialogFlag || materialCombo.SelectedIndex < 0)
+                return;
+            m_Section.materialName = materialCombo.Text;
+        }
+
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UserCtrlProfile));
@@ -201,6 +215,7 @@ namespace REX.Common.Robot.Components
             this.materialCombo.FormattingEnabled = true;
             resources.ApplyResources(this.materialCombo, "materialCombo");
             this.materialCombo.Name = "materialCombo";
+            this.materialCombo.SelectedIndexChanged += new System.EventHandler(this.materialCombo_SelectedIndexChanged);
             // 
             // UserCtrlProfile
             // 
