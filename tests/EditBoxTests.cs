@@ -77,6 +77,16 @@ public class EditBoxTests
         Assert.Equal(shown, box.Text);
     }
 
+    [Fact]
+    public void FractionalInchesIncrementKeptThroughARoundTrip()
+    {
+        var box = Box(T.IMPERIAL_FRACTIONAL_INCHES);
+        box.RoundingIncrement = 0.5;
+        box.RoundingIncrement = box.RoundingIncrement; // as the designer saves and reloads it
+        box.SetValue("30.3");
+        Assert.Equal("30 1/2\"", box.Text);
+    }
+
     [Theory]
     [InlineData(T.DECIMAL, "", "2a")]
     [InlineData(T.DECIMAL, "", "1 5")]

@@ -77,6 +77,8 @@ public class ExtensionTests
     RJointGussetFlange Flange => (RJointGussetFlange)Server.Get(-1);
     RJointGussetSimple Simple => (RJointGussetSimple)Server.Get(-1);
     static void Type(Control owner, string box, string text) => Field<REXEditBox>(owner, box).SetValue(text);
+    static void Leave(Control owner, string box) =>
+        owner.GetType().GetMethod(box + "_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, System.EventArgs.Empty });
 
     [Fact]
     public void FlangeJointOpensWithItsPagesAndTheHostData()
@@ -150,7 +152,9 @@ public class ExtensionTests
         Start(false);
         ext.Layout.SelectLayout("L5");
         var left = Field<Control>(ext.CtrlChordConnectors, "usrCtrlConnectorsLeft");
-        Type(left, "nbEditBox", "4");
+        Type(left, "nbEditBox", "4.5");
+        Leave(left, "nbEditBox"); // a fractional count is truncated, as OK reads it
+        Assert.Equal("60, 60, 60 mm", Field<REXEditBox>(left, "SpacingEditBox").Text);
         Type(left, "e1EditBox", "45");
         Type(left, "aEditBox", "6");
         Field<ComboBox>(left, "diameterCombo").SelectedIndex = 2;
@@ -184,7 +188,11 @@ public class ExtensionTests
         runner.Form.Show();
         ext.Layout.SelectLayout("L9");
         var page = ext.CtrlPlateConnectors;
-        Assert.True(Field<Control>(page, "hBoltsCtrl").Enabled);
+        var h = Field<Control>(page, "hBoltsCtrl");
+        Assert.True(h.Enabled);
+        Type(h, "nbEditBox", "3.5");
+        Leave(h, "nbEditBox");
+        Assert.Equal("70, 70 mm", Field<REXEditBox>(h, "ppEditBox").Text);
         Assert.False(Field<Control>(page, "weldsGroupBox").Enabled);
 
         ext.Layout.SelectLayout("L8");

@@ -100,6 +100,18 @@ public class RobotTests
         Assert.Equal("L 50x50x5", ctrl.sectionButton.Text);
     }
 
+    [Fact]
+    public void RobotElemClearsOnDisableAndRedrawsOnEnable()
+    {
+        var elem = new UserControlRobotElem(ext, IRJointComponentType.I_JCPT_BAR);
+        elem.SetLayout(new SectionParams { name = "L 50x50x5", materialName = "S235" }, () => { });
+        elem.SetDialog(new RJointProfile { BarNumber = 7 }, app.Project.Connections.GetInfo(-1));
+        elem.Enable(false);
+        Assert.Equal(("", "", -1), (elem.memberNoLabel.Text, elem.usrCtrlProfile.sectionButton.Text, elem.usrCtrlProfile.materialCombo.SelectedIndex));
+        elem.Enable(true);
+        Assert.Equal(("7", "L 50x50x5", "S235"), (elem.memberNoLabel.Text, elem.usrCtrlProfile.sectionButton.Text, (string)elem.usrCtrlProfile.materialCombo.SelectedItem));
+    }
+
     class Tolerance : IEqualityComparer<double>
     {
         public bool Equals(double a, double b) => System.Math.Abs(a - b) < 1e-9;

@@ -304,8 +304,9 @@ namespace REX.DSteelConnGussComponents
             List<double> rows_tmp = new List<double>();
 
             // This only refreshes the spacing box to nb - 1 gaps, padded as in UpdateRows.
-            // m_Connector.spacing is left unchanged. The box text must parse as an integer.
-            int k = System.Convert.ToInt32(nbEditBox.Text);
+            // m_Connector.spacing is left unchanged. The count is read through the DFM and a
+            // fractional one is truncated, as SetData does.
+            int k = (int)dfm.GetDataBase(nbEditBox);
             double minimumRow = m_Connector.spacing.Count > 0 ? m_Connector.spacing[m_Connector.spacing.Count - 1] : 0.06;
             for (int i = 0; i < k - 1; i++)
                 rows_tmp.Add(i < m_Connector.spacing.Count ? m_Connector.spacing[i] : minimumRow);
@@ -318,7 +319,7 @@ namespace REX.DSteelConnGussComponents
             List<double> rows_tmp = new List<double>();
             rows_tmp = dfm.GetComplexDataBase(SpacingEditBox);
 
-            int k = System.Convert.ToInt32(nbEditBox.Text);
+            int k = (int)dfm.GetDataBase(nbEditBox);
             // Padding uses the last gap stored before the edit, not the last gap typed.
             double minimumRow = m_Connector.spacing.Count > 0 ? m_Connector.spacing[m_Connector.spacing.Count - 1] : 0.06;
             m_Connector.spacing.Clear();

@@ -72,8 +72,9 @@ namespace REX.Common.Engine.Controls
             // selected. The text is offset by the image width.
             if (e.Index < 0)
             {
+                using (SolidBrush brush = new SolidBrush(e.ForeColor))
                 e.Graphics.DrawString(this.Text, e.Font,
-                    new SolidBrush(e.ForeColor),
+                    brush,
                     e.Bounds.Left + imgs.ImageSize.Width,
                     e.Bounds.Top);
             }
@@ -93,20 +94,20 @@ namespace REX.Common.Engine.Controls
                 if (item.ImageIndex != -1)
                 {
 
-                    // Images that are not Bitmaps go to ImageList.Draw unscaled.
+                    // Images that are not Bitmaps go to ImageList.Draw unscaled. The list hands
+                    // out a copy of the image, released after drawing.
                     Bitmap image = imgs.Images[item.ImageIndex] as Bitmap;
                     if (image != null)
                     {
                         // DPI
-                        int imageHeight = (int)(imgs.ImageSize.Height * GetDpiFactor(DIR.DIR_X));
+                        int imageHeight = (int)(imgs.ImageSize.Height * GetDpiFactor(DIR.DIR_Y));
                         // For example, a 16x16 image list at 120 dpi gives a factor of 1.25 and a
                         // 20x20 image.
-                        int imageWidth = (int)(imgs.ImageSize.Width * GetDpiFactor(DIR.DIR_Y));
-
-                        Image scaledImg = ResizeBitmap(image, imageWidth, imageHeight);
+                        int imageWidth = (int)(imgs.ImageSize.Width * GetDpiFactor(DIR.DIR_X));
 
                         // Centred vertically: bounds 24 high and an image 20 high give an offset
                         // of 2.
+                        using (Image scaledImg = ResizeBitmap(image, imageWidth, imageHeight))
                         e.Graphics.DrawImage(scaledImg, e.Bounds.Left,
                             e.Bounds.Top + (int)((0.5) * (e.Bounds.Height - scaledImg.Height)));
                     }
@@ -116,19 +117,23 @@ namespace REX.Common.Engine.Controls
                             e.Bounds.Top + (int)((0.5) * (e.Bounds.Height - imgs.ImageSize.Height)),
                             item.ImageIndex);
                     }
+                    image?.Dispose();
                 }
                 else
                 {
+                    using (SolidBrush brush = new SolidBrush(clr))
                     e.Graphics.DrawString(item.Text, font,
-                        new SolidBrush(clr),
+                        brush,
                         e.Bounds.Left + imgs.ImageSize.Width,
                         e.Bounds.Top);
                 }
+                if (item.Mark) font.Dispose();
             }
             else
             {
+                    using (SolidBrush brush = new SolidBrush(e.ForeColor))
                     e.Graphics.DrawString(this.Items[e.Index].ToString(), e.Font,
-                    new SolidBrush(e.ForeColor),
+                    brush,
                                         e.Bounds.Left + imgs.ImageSize.Width,
                     e.Bounds.Top);
                 
@@ -164,13 +169,15 @@ namespace REX.Common.Engine.Controls
         {
             // A new bitmap is built on each draw.
             Bitmap result = new Bitmap(newWidth, newHeight);
-            Graphics newGraphics = Graphics.FromImage(result);
-            newGraphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            newGraphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
-            newGraphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
-            newGraphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
+            using (Graphics newGraphics = Graphics.FromImage(result))
+            {
+                newGraphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+                newGraphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+                newGraphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
+                newGraphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
 
-            newGraphics.DrawImage(orginalBitmap, new Rectangle(0, 0, newWidth, newHeight));
+                newGraphics.DrawImage(orginalBitmap, new Rectangle(0, 0, newWidth, newHeight));
+            }
             return result;
         }
     }

@@ -93,12 +93,18 @@ namespace REX.Common.Engine.Controls
     #region Member Function
 
     /// <summary>
-    /// Forgets every registered control; the event handlers already attached to the boxes stay
-    /// attached.
+    /// Forgets every registered control and detaches the event handlers from its box.
     /// </summary>
     public void Clear()
     {
       m_ObjectInit = false;
+      foreach (FormsControlData fcd in m_ObjectControl.Values)
+      {
+        fcd.editBox.TextChanged -= editBox_TextChanged;
+        fcd.editBox.LostFocus -= editBox_LostFocus;
+        fcd.editBox.PreviewKeyDown -= editBox_PreviewKeyDown;
+        fcd.editBox.EnabledChanged -= editBox_EnableChange;
+      }
       m_ObjectControl.Clear();
     }
 
@@ -155,13 +161,6 @@ namespace REX.Common.Engine.Controls
         int power = 1;
         String nameUnit = "";
 
-        // Handlers are attached before the duplicate-name check, so registering the same box twice
-        // attaches them twice while only the first registration is kept.
-        myEditBox.TextChanged += editBox_TextChanged;
-        myEditBox.LostFocus += editBox_LostFocus;
-        myEditBox.PreviewKeyDown += editBox_PreviewKeyDown;
-        myEditBox.EnabledChanged += editBox_EnableChange;
-
         GetUnitandPowerformString(myEditBox.Tag, out nameUnit, out power);
 
         fcd.editBox = myEditBox;
@@ -216,6 +215,12 @@ namespace REX.Common.Engine.Controls
 
         if (!m_ObjectControl.ContainsKey(nameEditBox))
         {
+          // Handlers are attached only when the registration is kept, so a box registered twice
+          // reports each event once.
+          myEditBox.TextChanged += editBox_TextChanged;
+          myEditBox.LostFocus += editBox_LostFocus;
+          myEditBox.PreviewKeyDown += editBox_PreviewKeyDown;
+          myEditBox.EnabledChanged += editBox_EnableChange;
           m_ObjectControl.Add(nameEditBox, fcd);
           return true;
         }
@@ -579,7 +584,9 @@ namespace REX.Common.Engine.Controls
       if (fcd != null)
       {
         EditBox myEditBox = fcd.editBox;
+        m_ObjectInit = true;
         myEditBox.SetValue(Value);
+        m_ObjectInit = false;
       }
       return "";
     }
@@ -756,8 +763,7 @@ namespace REX.Common.Engine.Controls
     /// <summary>
     /// Splits a Tag such as "Length 2" into unit "Length" and power 2. The unit ends at the first
     /// space, comma or dot, and the power is the first single digit after that point. A Tag without
-    /// a digit after the separator still ends with power 0, because every failed TryParse
-    /// overwrites power with 0.
+    /// a digit after the separator keeps power 1.
     /// </summary>
     private void GetUnitandPowerformString(object str, out String unit, out int power)
     {
@@ -790,8 +796,9 @@ namespace REX.Common.Engine.Controls
         }
         for (int k = (i + 1); k < strText.Length; k++)
         {
-          if (Int32.TryParse(strText.Substring(k, 1), out power))
+          if (Int32.TryParse(strText.Substring(k, 1), out int digit))
           {
+            power = digit;
             break;
           }
         }

@@ -52,7 +52,7 @@ namespace REX.Common.Engine.Controls
       {
         // The check is for the two-character sequence backslash-n, not a real newline. Such text
         // is rejected by throwing.
-        if (value.Contains("\\n"))
+        if (value != null && value.Contains("\\n"))
           throw new Exception("Break line not valid");
         else
           base.Text = value;
@@ -303,7 +303,8 @@ namespace REX.Common.Engine.Controls
         Color drawcolor = this.Enabled == true ? this.ForeColor :
             SystemColors.GrayText;
         if (draw)
-          g.DrawString(stextbuffer, drawfont, new SolidBrush(drawcolor),
+          using (SolidBrush brush = new SolidBrush(drawcolor))
+            g.DrawString(stextbuffer, drawfont, brush,
               xpos, yprevpos);
         stextbuffer = "";
 
@@ -311,6 +312,7 @@ namespace REX.Common.Engine.Controls
           bSymbol = true;
 
         xpos += (add + vertical_correction);
+        drawfont.Dispose();
       }
       return xpos;
     }
@@ -334,12 +336,13 @@ namespace REX.Common.Engine.Controls
     {
       // Measures with the control's window graphics and default format. The StringFormat created
       // here is not passed to MeasureString.
-      Graphics objGraphics = Graphics.FromHwnd(in_c.Handle);
-      StringFormat objStringFormat = new StringFormat(StringFormat.GenericTypographic);
-      SizeF objSize =
-          objGraphics.MeasureString(in_Text, in_Font);
-      objGraphics.Dispose();
-      return objSize;
+      using (Graphics objGraphics = Graphics.FromHwnd(in_c.Handle))
+      using (StringFormat objStringFormat = new StringFormat(StringFormat.GenericTypographic))
+      {
+        SizeF objSize =
+            objGraphics.MeasureString(in_Text, in_Font);
+        return objSize;
+      }
     }
   }
 }

@@ -91,7 +91,7 @@ namespace REX.Common.Robot.Components
         {
             // Disabling clears only what is displayed, and the stored profile and joint info are
             // kept. Enabling redraws from them once SetDialog has supplied both.
-            if (!this.Enabled)
+            if (!enable)
             {
                 memberNoLabel.Text = "";
                 usrCtrlProfile.sectionButton.Text = "";

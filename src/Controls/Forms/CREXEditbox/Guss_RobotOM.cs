@@ -386,11 +386,13 @@ namespace REX.Controls.Forms.CREXEditbox
                 {
                     // orig_value is re-derived from the restored text so GetValue matches what is
                     // shown. If that text no longer validates, for example after the limits
-                    // changed, orig_value keeps its previous value.
+                    // changed, orig_value keeps its previous value. With no correct value saved
+                    // yet the box is emptied, and so are the value and the state.
                     orig_value = body.Validate(CorrectValue);
                 }
                 catch (Exception ex)
                 {
+                    if (CorrectValue.Length == 0) { orig_value = double.NegativeInfinity; body.State = EControlState.eEMPTY; }
                 }
             }
             else
@@ -428,9 +430,9 @@ namespace REX.Controls.Forms.CREXEditbox
 
         private void EditBox_Enter(object sender, EventArgs e)
         {
-            // The unit suffix added by Format is removed on entry so only the number is edited.
-            // makesel arms the select-all on the next mouse release.
-            if (body != null) this.SetText(body.CleanUnits(Text));
+            // The unit suffix added by Format is removed on entry so only the number is edited,
+            // and the state stays as it was. makesel arms the select-all on the next mouse release.
+            if (body != null) { var state = body.State; this.SetText(body.CleanUnits(Text)); body.State = state; }
             makesel = true;
         }
 
@@ -784,9 +786,11 @@ namespace REX.Controls.Forms.CREXEditbox
         /// </summary>
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Category("Data")]
-        public double RoundingIncrement { get { if (body != null) return body.RoundingIncrement; else return Math.Pow(10, -UnitBody.UserCurrentUICulture.NumberFormat.NumberDecimalDigits); }// Default decimal place value
+        public double RoundingIncrement { get { if (body != null) return this.DataType == EControlType.IMPERIAL_FRACTIONAL_INCHES ? body.RoundingIncrement * 12.0d : body.RoundingIncrement; else return Math.Pow(10, -UnitBody.UserCurrentUICulture.NumberFormat.NumberDecimalDigits); }// Default decimal place value
             // Without a body the getter returns 10 to the power of minus the culture's decimal
-            // digits, e.g. 2 digits give 0.01, and this setter does nothing.
+            // digits, e.g. 2 digits give 0.01, and this setter does nothing. For
+            // IMPERIAL_FRACTIONAL_INCHES the getter multiplies back by 12, so the value read is the
+            // value set.
             set
             {
                 if (body != null)
@@ -1737,9 +1741,9 @@ namespace REX.Controls.Forms.CREXEditbox
         public override string CleanUnits(string text)
         {
             if (text.Length == 0) return text;
-            // UnitSymbol is used as a regular expression anchored at the end. Only a suffix
-            // preceded by one space is removed.
-            System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(" " + UnitSymbol + "$");
+            // UnitSymbol is matched literally, anchored at the end. Only a suffix preceded by one
+            // space is removed.
+            System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(" " + System.Text.RegularExpressions.Regex.Escape(UnitSymbol) + "$");
             text = reg.Replace(text, "");
             return text;
         }

@@ -106,7 +106,8 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
             Bitmap bmp = new Bitmap(pictureBox.Width, pictureBox.Height);
             Graphics g = Graphics.FromImage(bmp);
 
-            g.DrawImage(Properties.Resources.BMP_Plate_Background, 0, 0);
+            using (Bitmap background = Properties.Resources.BMP_Plate_Background)
+                g.DrawImage(background, 0, 0);
 
             // Draw order sets overlap: background, flanges, left diagonal, post, then right
             // diagonal on top; each overlay is drawn right after its member so the next member can
@@ -115,37 +116,50 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
             {
                 // BarBmp can return null for an unmatched position or fix type; such a member is
                 // simply not drawn.
-                g.DrawImage((Bitmap)(Properties.Resources.ResourceManager.GetObject(lBP_bmp)), 0, 0);
+                using (Bitmap member = (Bitmap)Properties.Resources.ResourceManager.GetObject(lBP_bmp))
+                    g.DrawImage(member, 0, 0);
                 // An overlay is drawn only when its member picture was chosen.
                 if (m_ImgAdded != null && m_ImgAdded[0] != null)
-                    g.DrawImage((Bitmap)Properties.Resources.ResourceManager.GetObject(m_ImgAdded[0]), 0, 0); //flange_left
+                    using (Bitmap overlay = (Bitmap)Properties.Resources.ResourceManager.GetObject(m_ImgAdded[0]))
+                        g.DrawImage(overlay, 0, 0); //flange_left
             }
             if (rBP_bmp != null)
             {
-                g.DrawImage((Bitmap)(Properties.Resources.ResourceManager.GetObject(rBP_bmp)), 0, 0);
+                using (Bitmap member = (Bitmap)Properties.Resources.ResourceManager.GetObject(rBP_bmp))
+                    g.DrawImage(member, 0, 0);
                 if (m_ImgAdded != null && m_ImgAdded[1] != null)
-                    g.DrawImage((Bitmap)Properties.Resources.ResourceManager.GetObject(m_ImgAdded[1]), 0, 0); //flange_right
+                    using (Bitmap overlay = (Bitmap)Properties.Resources.ResourceManager.GetObject(m_ImgAdded[1]))
+                        g.DrawImage(overlay, 0, 0); //flange_right
             }
             if (lDBP_bmp != null)
             {
-                g.DrawImage((Bitmap)(Properties.Resources.ResourceManager.GetObject(lDBP_bmp)), 0, 0);
+                using (Bitmap member = (Bitmap)Properties.Resources.ResourceManager.GetObject(lDBP_bmp))
+                    g.DrawImage(member, 0, 0);
                 if (m_ImgAdded != null && m_ImgAdded[2] != null)
-                    g.DrawImage((Bitmap)Properties.Resources.ResourceManager.GetObject(m_ImgAdded[2]), 0, 0); //diag_left
+                    using (Bitmap overlay = (Bitmap)Properties.Resources.ResourceManager.GetObject(m_ImgAdded[2]))
+                        g.DrawImage(overlay, 0, 0); //diag_left
             }
             if (pSP_bmp != null)
             {
-                g.DrawImage((Bitmap)(Properties.Resources.ResourceManager.GetObject(pSP_bmp)), 0, 0);
+                using (Bitmap member = (Bitmap)Properties.Resources.ResourceManager.GetObject(pSP_bmp))
+                    g.DrawImage(member, 0, 0);
                 if (m_ImgAdded != null && m_ImgAdded[3] != null)
-                    g.DrawImage((Bitmap)Properties.Resources.ResourceManager.GetObject(m_ImgAdded[3]), 0, 0); //post
+                    using (Bitmap overlay = (Bitmap)Properties.Resources.ResourceManager.GetObject(m_ImgAdded[3]))
+                        g.DrawImage(overlay, 0, 0); //post
             }
             if (rDBP_bmp != null)
             {
-                g.DrawImage((Bitmap)(Properties.Resources.ResourceManager.GetObject(rDBP_bmp)), 0, 0);
+                using (Bitmap member = (Bitmap)Properties.Resources.ResourceManager.GetObject(rDBP_bmp))
+                    g.DrawImage(member, 0, 0);
                 if (m_ImgAdded != null && m_ImgAdded[4] != null)
-                    g.DrawImage((Bitmap)Properties.Resources.ResourceManager.GetObject(m_ImgAdded[4]), 0, 0); //diag_right
+                    using (Bitmap overlay = (Bitmap)Properties.Resources.ResourceManager.GetObject(m_ImgAdded[4]))
+                        g.DrawImage(overlay, 0, 0); //diag_right
             }
 
-            // Assigning a new bitmap replaces the previous preview each call.
+            g.Dispose();
+            // Assigning a new bitmap replaces the previous preview each call, and the previous one
+            // is released.
+            pictureBox.BackgroundImage?.Dispose();
             pictureBox.BackgroundImage = bmp;
         }        
         /// <summary>

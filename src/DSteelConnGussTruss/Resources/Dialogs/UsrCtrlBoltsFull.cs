@@ -190,7 +190,7 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
         private void nbEditBox_Leave(object sender, System.EventArgs e)
         {
             var pp = new List<double>();
-            int nb = System.Convert.ToInt32(nbEditBox.Text);
+            int nb = (int)dfm.GetDataBase(nbEditBox);
             double ppdef = m_Bolts.pp.Count > 0 ? m_Bolts.pp[m_Bolts.pp.Count - 1] : 0.06;
             for (int i = 0; i < nb - 1; i++)
             {
@@ -204,7 +204,7 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
         {
             var pp = new List<double>();
             pp = dfm.GetComplexDataBase(ppEditBox);
-            int nb = System.Convert.ToInt32(nbEditBox.Text);
+            int nb = (int)dfm.GetDataBase(nbEditBox);
             // The fallback must be read before the Clear below, so padding repeats the previously
             // stored last spacing.
             double ppdef = m_Bolts.pp.Count > 0 ? m_Bolts.pp[m_Bolts.pp.Count - 1] : 0.06;

@@ -649,7 +649,11 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
     public void SetProperPicture()
     {
       if (m_Data != null)
+      {
+        // The previous preview is released as the new one replaces it.
+        pictureBox.Image?.Dispose();
         pictureBox.Image = GetBmpGeometry();
+      }
     }
     /// <summary>
     /// The preview is built in layers on the background bitmap: chord, then diagonals, then post.
@@ -686,23 +690,23 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
           if (m_Data.flangeLeft.exist)
           {
             gr.DrawImage(fixTypeBar1, 0, 0);
-            gr.DrawImage(Properties.Resources.BMP_bar1_Number, 0, 0);
+            using (Bitmap number = Properties.Resources.BMP_bar1_Number) gr.DrawImage(number, 0, 0);
           }
           if (m_Data.flangeRight.exist)
           {
             gr.DrawImage(fixTypeBar2, 0, 0);
-            gr.DrawImage(Properties.Resources.BMP_bar2_Number, 0, 0);
+            using (Bitmap number = Properties.Resources.BMP_bar2_Number) gr.DrawImage(number, 0, 0);
           }
         }
         if (m_Data.diagonalLeft.exist)
         {
           gr.DrawImage(fixTypeBar3, 0, 0);
-          gr.DrawImage(Properties.Resources.BMP_bar3_Number, 0, 0);
+          using (Bitmap number = Properties.Resources.BMP_bar3_Number) gr.DrawImage(number, 0, 0);
         }
         if (m_Data.diagonalRight.exist)
         {
           gr.DrawImage(fixTypeBar5, 0, 0);
-          gr.DrawImage(Properties.Resources.BMP_bar5_Number, 0, 0);
+          using (Bitmap number = Properties.Resources.BMP_bar5_Number) gr.DrawImage(number, 0, 0);
         }
       }
 
@@ -710,8 +714,13 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
       if (m_Data.post.exist)
       {
         gr.DrawImage(fixTypeBar4, 0, 0);
-        gr.DrawImage(Properties.Resources.BMP_bar4_Number, 0, 0);
+        using (Bitmap number = Properties.Resources.BMP_bar4_Number) gr.DrawImage(number, 0, 0);
       }
+      // Only the preview itself outlives this call.
+      gr.Dispose();
+      bitmapOut.Dispose();
+      foreach (Bitmap member in new[] { fixTypeBar1, fixTypeBar2, fixTypeBar3, fixTypeBar4, fixTypeBar5, fixTypeBar12 })
+        member.Dispose();
       return bmpBack;
     }
     #endregion
