@@ -50,14 +50,14 @@ namespace REX.Common.Engine.Controls
         /// </summary>
         public void AdjustToCurrentResolution()
         {
-            double ySize = GetDpiFactor(DIR.DIR_Y);
+            double yDpiFactor = GetDpiFactor(DIR.DIR_Y);
 
             // Scales by the vertical DPI factor, for example ItemHeight 16 at 144 dpi becomes 24.
             // Each call scales again from the current values.
-            this.ItemHeight = (int)(this.ItemHeight * ySize);
+            this.ItemHeight = (int)(this.ItemHeight * yDpiFactor);
 
             this.DrawMode = DrawMode.OwnerDrawFixed;
-            this.DropDownHeight = (int) (this.DropDownHeight * ySize);
+            this.DropDownHeight = (int) (this.DropDownHeight * yDpiFactor);
             this.DrawMode = DrawMode.OwnerDrawVariable;
         }
 

@@ -558,8 +558,7 @@ namespace REX.Common.Engine.Controls
     {
       if (fcd != null)
       {
-        EditBox myEditBox = fcd.editBox;
-        return myEditBox.Text;
+        return fcd.editBox.Text;
       }
       return "";
     }
@@ -583,9 +582,8 @@ namespace REX.Common.Engine.Controls
     {
       if (fcd != null)
       {
-        EditBox myEditBox = fcd.editBox;
         m_ObjectInit = true;
-        myEditBox.SetValue(Value);
+        fcd.editBox.SetValue(Value);
         m_ObjectInit = false;
       }
       return "";
@@ -679,15 +677,14 @@ namespace REX.Common.Engine.Controls
     /// </summary>
     private FormsControlData GetObject(EditBox myEditBox)
     {
-      Dictionary<string, FormsControlData>.Enumerator AE = m_ObjectControl.GetEnumerator();
-      while (AE.MoveNext())
+      Dictionary<string, FormsControlData>.Enumerator enumerator = m_ObjectControl.GetEnumerator();
+      while (enumerator.MoveNext())
       {
-        KeyValuePair<string, FormsControlData> CI = AE.Current;
-        FormsControlData indx = CI.Value;
+        FormsControlData fcd = enumerator.Current.Value;
 
-        if (indx.editBox.Name.CompareTo(myEditBox.Name) == 0)
+        if (fcd.editBox.Name.CompareTo(myEditBox.Name) == 0)
         {
-          return indx;
+          return fcd;
         }
       }
       return null;
@@ -695,10 +692,10 @@ namespace REX.Common.Engine.Controls
 
     private FormsControlData GetObject(String name)
     {
-      FormsControlData indx = null;
-      if (m_ObjectControl.TryGetValue(name, out indx))
+      FormsControlData fcd = null;
+      if (m_ObjectControl.TryGetValue(name, out fcd))
       {
-        return indx;
+        return fcd;
       }
       return null;
     }
@@ -711,13 +708,13 @@ namespace REX.Common.Engine.Controls
     {
       if (indx >= 0 && indx < m_ObjectControl.Count)
       {
-        Dictionary<string, FormsControlData>.Enumerator AE = m_ObjectControl.GetEnumerator();
+        Dictionary<string, FormsControlData>.Enumerator enumerator = m_ObjectControl.GetEnumerator();
         int i = 0;
-        while (AE.MoveNext())
+        while (enumerator.MoveNext())
         {
           if (i == indx)
           {
-            return AE.Current.Value;
+            return enumerator.Current.Value;
           }
           i++;
         }
@@ -730,13 +727,12 @@ namespace REX.Common.Engine.Controls
     /// </summary>
     private Int32 GetIndex(EditBox myEditBox)
     {
-      Dictionary<string, FormsControlData>.Enumerator AE = m_ObjectControl.GetEnumerator();
+      Dictionary<string, FormsControlData>.Enumerator enumerator = m_ObjectControl.GetEnumerator();
       Int32 indx = -1;
-      while (AE.MoveNext())
+      while (enumerator.MoveNext())
       {
         indx++;
-        KeyValuePair<string, FormsControlData> CI = AE.Current;
-        FormsControlData fcd = CI.Value;
+        FormsControlData fcd = enumerator.Current.Value;
 
         if (fcd.editBox.Name.CompareTo(myEditBox.Name) == 0)
         {
@@ -747,12 +743,12 @@ namespace REX.Common.Engine.Controls
     }
     private Int32 GetIndex(string nameEditBox)
     {
-      Dictionary<string, FormsControlData>.Enumerator AE = m_ObjectControl.GetEnumerator();
+      Dictionary<string, FormsControlData>.Enumerator enumerator = m_ObjectControl.GetEnumerator();
       Int32 indx = -1;
-      while (AE.MoveNext())
+      while (enumerator.MoveNext())
       {
         indx++;
-        if (AE.Current.Key == nameEditBox)
+        if (enumerator.Current.Key == nameEditBox)
         {
           return indx;
         }
@@ -765,18 +761,18 @@ namespace REX.Common.Engine.Controls
     /// space, comma or dot, and the power is the first single digit after that point. A Tag without
     /// a digit after the separator keeps power 1.
     /// </summary>
-    private void GetUnitandPowerformString(object str, out String unit, out int power)
+    private void GetUnitandPowerformString(object tag, out String unit, out int power)
     {
       int i;
       unit = "";
       power = 1;
 
-      if (str != null)
+      if (tag != null)
       {
-        String strText = str.ToString();
+        String strText = tag.ToString();
         unit = strText;
         
-        for (i = 0; i < strText.ToString().Length; i++)
+        for (i = 0; i < strText.Length; i++)
         {
           String strTemp = strText.Substring(i, 1);
           if (strTemp == " " || strTemp == "," || strTemp == ".")

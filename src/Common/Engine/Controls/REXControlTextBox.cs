@@ -328,8 +328,8 @@ namespace REX.Common.Engine.Controls
             // Converts the stored base value to the display unit on every call.
             if ((CheckIterator(CurTextBox) == true) && (m_ObjectType == FormTypeData.Numeric))
             {
-                FormsControlData oCCE = m_ObjectControl[CurTextBox];
-                return m_extension.Units.I2D(oCCE.dblCurVal, oCCE.NameUnit, oCCE.Power, REXInterfaceType.form);
+                FormsControlData ccd = m_ObjectControl[CurTextBox];
+                return m_extension.Units.I2D(ccd.dblCurVal, ccd.NameUnit, ccd.Power, REXInterfaceType.form);
             }
             return 0.0;
         }
@@ -386,11 +386,11 @@ namespace REX.Common.Engine.Controls
                 // m_ObjectInit makes textBox_TextChanged ignore this write, so the formatted text
                 // is not re-parsed, limit-checked or recoloured.
                 m_ObjectInit = true;
-                FormsControlData oCCE = m_ObjectControl[CurTextBox];
+                FormsControlData ccd = m_ObjectControl[CurTextBox];
                 // Stored as given, without the max/min checks.
-                oCCE.dblCurVal = Value;
-                Value = m_extension.Units.I2D(Value, oCCE.NameUnit, oCCE.Power, REXInterfaceType.form);
-                oCCE.TextBox.Text = m_extension.Units.FormatDisplayValue(oCCE.NameUnit, Value);
+                ccd.dblCurVal = Value;
+                Value = m_extension.Units.I2D(Value, ccd.NameUnit, ccd.Power, REXInterfaceType.form);
+                ccd.TextBox.Text = m_extension.Units.FormatDisplayValue(ccd.NameUnit, Value);
                 m_ObjectInit = false;
 				return true;
             }
@@ -409,9 +409,9 @@ namespace REX.Common.Engine.Controls
                 (m_ObjectType == FormTypeData.String))
             {
                 m_ObjectInit = true;
-                FormsControlData oCCE = m_ObjectControl[CurTextBox];
-                oCCE.strCurVal = Value;
-                oCCE.TextBox.Text = Value;
+                FormsControlData ccd = m_ObjectControl[CurTextBox];
+                ccd.strCurVal = Value;
+                ccd.TextBox.Text = Value;
                 m_ObjectInit = false;
                 return true;
             }
@@ -429,11 +429,11 @@ namespace REX.Common.Engine.Controls
             if ((CheckIterator(CurTextBox) == true) && (m_ObjectType == FormTypeData.Numeric))
             {
                 m_ObjectInit = true;
-                FormsControlData oCCE = m_ObjectControl[CurTextBox];
+                FormsControlData ccd = m_ObjectControl[CurTextBox];
                 // Converted back to base units for storage. The text shows the value exactly as
                 // passed.
-                oCCE.dblCurVal = m_extension.Units.D2I(Value, oCCE.NameUnit, oCCE.Power, REXInterfaceType.form);
-                oCCE.TextBox.Text = m_extension.Units.FormatDisplayValue(oCCE.NameUnit, Value);
+                ccd.dblCurVal = m_extension.Units.D2I(Value, ccd.NameUnit, ccd.Power, REXInterfaceType.form);
+                ccd.TextBox.Text = m_extension.Units.FormatDisplayValue(ccd.NameUnit, Value);
                 m_ObjectInit = false;
 				return true;
             }
@@ -451,9 +451,9 @@ namespace REX.Common.Engine.Controls
             if ((CheckIterator(CurTextBox) == true) && (m_ObjectType == FormTypeData.String))
             {
                 m_ObjectInit = true;
-                FormsControlData oCCE = m_ObjectControl[CurTextBox];
-                oCCE.strCurVal = Value;
-                oCCE.TextBox.Text = Value;
+                FormsControlData ccd = m_ObjectControl[CurTextBox];
+                ccd.strCurVal = Value;
+                ccd.TextBox.Text = Value;
                 m_ObjectInit = false;
 				return true;
             }

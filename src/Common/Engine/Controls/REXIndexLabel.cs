@@ -267,37 +267,37 @@ namespace REX.Common.Engine.Controls
         Font drawfont = this.Font;
         // The font size scales with the level height. At one superscript level with coeff 0.9, a
         // 10pt font becomes 9pt.
-        float A = (((yprevheight / this.Font.Height) * this.Font.Size));
+        float fontSize = (((yprevheight / this.Font.Height) * this.Font.Size));
         if (bSymbol)
         {
-          drawfont = new Font("Symbol", A, this.Font.Style, this.Font.Unit);
+          drawfont = new Font("Symbol", fontSize, this.Font.Style, this.Font.Unit);
           // Symbol glyphs are nudged upward by a size-dependent fraction of their point size.
-          if (A > 15.0F)
-            yprevpos = (yprevpos - (float)(0.1 * A));
+          if (fontSize > 15.0F)
+            yprevpos = (yprevpos - (float)(0.1 * fontSize));
           else
-            if ((A > 9.0F) && (A <= 15.0F))
-            yprevpos = (yprevpos - (float)(0.04 * A));
+            if ((fontSize > 9.0F) && (fontSize <= 15.0F))
+            yprevpos = (yprevpos - (float)(0.04 * fontSize));
           else
-            yprevpos = (yprevpos - (float)(0.06 * A));
+            yprevpos = (yprevpos - (float)(0.06 * fontSize));
 
           bSymbol = false;
         }
         else
         {
-          drawfont = new Font(this.Font.Name, A, this.Font.Style, this.Font.Unit);
+          drawfont = new Font(this.Font.Name, fontSize, this.Font.Style, this.Font.Unit);
         }
-        float add = (GetTextSize(stextbuffer, this,
+        float textWidth = (GetTextSize(stextbuffer, this,
             drawfont)).Width;
-        string fullHeightString = "";
+        string doubledText = "";
         for (int u = 0; u < 2; u++)
-          fullHeightString += stextbuffer;
-        float width_full = (GetTextSize(fullHeightString, this,
+          doubledText += stextbuffer;
+        float width_full = (GetTextSize(doubledText, this,
             drawfont)).Width;
         float width_reduced = (GetTextSize(stextbuffer, this,
             drawfont)).Width;
         // Half the width of the doubled string minus the single width removes the fixed padding
         // that MeasureString adds once per call. That correction is added to the advance.
-        float vertical_correction = ((float)(width_full / 2.0) -
+        float width_correction = ((float)(width_full / 2.0) -
         width_reduced);
 
         Color drawcolor = this.Enabled == true ? this.ForeColor :
@@ -311,7 +311,7 @@ namespace REX.Common.Engine.Controls
         if (chars[i] == '@')
           bSymbol = true;
 
-        xpos += (add + vertical_correction);
+        xpos += (textWidth + width_correction);
         drawfont.Dispose();
       }
       return xpos;
@@ -339,9 +339,7 @@ namespace REX.Common.Engine.Controls
       using (Graphics objGraphics = Graphics.FromHwnd(in_c.Handle))
       using (StringFormat objStringFormat = new StringFormat(StringFormat.GenericTypographic))
       {
-        SizeF objSize =
-            objGraphics.MeasureString(in_Text, in_Font);
-        return objSize;
+        return objGraphics.MeasureString(in_Text, in_Font);
       }
     }
   }

@@ -155,41 +155,41 @@ namespace REX.Common.Engine.Controls
                 }
 
                 // CREXEditbox controls
-                CREXEditbox.EditBox intSecDiam = oCnt as CREXEditbox.EditBox;
+                CREXEditbox.EditBox myEditBox = oCnt as CREXEditbox.EditBox;
                 // A REXEditBox is an EditBox too; it follows its own rule below.
-                if (null != intSecDiam && !(oCnt is REXEditBox))
+                if (null != myEditBox && !(oCnt is REXEditBox))
                 {
                     // Foreground hiding is set on every edit box first. The Tag test below decides
                     // whether Enabled changes at all.
-                    intSecDiam.OnDisableAction = CREXEditbox.EditBox.EOnDisable.eHIDE_FOREGROUND;
+                    myEditBox.OnDisableAction = CREXEditbox.EditBox.EOnDisable.eHIDE_FOREGROUND;
                     // Edit boxes with a null Tag or the tag "UC_SectionDiam" never change their
                     // Enabled state here. Enabling only restores their standard disabled display.
-                    if ((intSecDiam.Tag != null) && (intSecDiam.Tag.ToString() != "UC_SectionDiam"))
+                    if ((myEditBox.Tag != null) && (myEditBox.Tag.ToString() != "UC_SectionDiam"))
                     {
-                        intSecDiam.Enabled = enable;
+                        myEditBox.Enabled = enable;
                     }
                     else if (enable)
                     {
-                        intSecDiam.OnDisableAction = CREXEditbox.EditBox.EOnDisable.eSTANDARD;
+                        myEditBox.OnDisableAction = CREXEditbox.EditBox.EOnDisable.eSTANDARD;
                     }
                 }
 
                 // REXEditBox controls
-                REXEditBox intREXBox = oCnt as REXEditBox;
-                if (null != intREXBox)
+                REXEditBox myREXEditBox = oCnt as REXEditBox;
+                if (null != myREXEditBox)
                 {
-                    intREXBox.OnDisableAction = REX.Controls.Common.EOnDisable.eHIDE_FOREGROUND;
+                    myREXEditBox.OnDisableAction = REX.Controls.Common.EOnDisable.eHIDE_FOREGROUND;
                     // Same rule as above, with "UC_BarDiameter" also excluded from the Enabled
                     // change.
-                    if ((intREXBox.Tag != null) && 
-                        (intREXBox.Tag.ToString() != "UC_SectionDiam") &&
-                        (intREXBox.Tag.ToString() != "UC_BarDiameter"))
+                    if ((myREXEditBox.Tag != null) && 
+                        (myREXEditBox.Tag.ToString() != "UC_SectionDiam") &&
+                        (myREXEditBox.Tag.ToString() != "UC_BarDiameter"))
                     {
-                        intREXBox.Enabled = enable;
+                        myREXEditBox.Enabled = enable;
                     }
                     else if (enable)
                     {
-                        intREXBox.OnDisableAction = REX.Controls.Common.EOnDisable.eSTANDARD;
+                        myREXEditBox.OnDisableAction = REX.Controls.Common.EOnDisable.eSTANDARD;
                     }
                 }
 
@@ -209,22 +209,22 @@ namespace REX.Common.Engine.Controls
                 }
 
                 // REXComboBox
-                REXComboBox myComboBox2 = oCnt as REXComboBox;
-                if (null != myComboBox2)
+                REXComboBox myREXComboBox = oCnt as REXComboBox;
+                if (null != myREXComboBox)
                 {
                     if (enable)
                     {
-                        myComboBox2.Enabled = enable;
-                        myComboBox2.BackColor = SystemColors.Window;
+                        myREXComboBox.Enabled = enable;
+                        myREXComboBox.BackColor = SystemColors.Window;
                         // set old behavior of OnDisableAction
-                        myComboBox2.OnDisableAction = EOnDisable.eSTANDARD;
+                        myREXComboBox.OnDisableAction = EOnDisable.eSTANDARD;
                     }
                     else
                     {
-                        myComboBox2.BackColor = SystemColors.Control;
+                        myREXComboBox.BackColor = SystemColors.Control;
                         // use for not valid/optimize
-                        myComboBox2.Enabled = enable;
-                        myComboBox2.OnDisableAction = EOnDisable.eHIDE_FOREGROUND;
+                        myREXComboBox.Enabled = enable;
+                        myREXComboBox.OnDisableAction = EOnDisable.eHIDE_FOREGROUND;
                     }
                 }
 
@@ -295,17 +295,17 @@ namespace REX.Common.Engine.Controls
                 }
 
                 // CREXEditbox controls
-                CREXEditbox.EditBox intSecDiam = oCnt as CREXEditbox.EditBox;
-                if (null != intSecDiam)
+                CREXEditbox.EditBox myEditBox = oCnt as CREXEditbox.EditBox;
+                if (null != myEditBox)
                 {
-                    intSecDiam.Visible = visible;
+                    myEditBox.Visible = visible;
                 }
 
                 // REXEditBox controls
-                REXEditBox intREXBox = oCnt as REXEditBox;
-                if (null != intREXBox)
+                REXEditBox myREXEditBox = oCnt as REXEditBox;
+                if (null != myREXEditBox)
                 {
-                    intREXBox.Visible = visible;
+                    myREXEditBox.Visible = visible;
                 }
 
                 // Labels controls
