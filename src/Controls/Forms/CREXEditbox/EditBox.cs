@@ -250,8 +250,7 @@ namespace REX.Controls.Forms.CREXEditbox
                 {
                     // Each valid keystroke updates orig_value, so GetValue returns the typed value
                     // before the control is left. The text is not reformatted here.
-                    double temp = body.Validate(Text);
-                    orig_value = temp;
+                    orig_value = body.Validate(Text);
                     // During Leave the colour is reset to neutral, because the Leave validation
                     // decides the final colour.
                     if (!_leaving) SetBackColor(ColorBackgroundOK); else SetBackColor(_default_bg_neutral_color);                    
@@ -801,7 +800,7 @@ namespace REX.Controls.Forms.CREXEditbox
                     // negative increments become 1e-8.
                     if (this.DataType == EControlType.IMPERIAL_FRACTIONAL_INCHES) converted /= 12.0d;
                     if (converted < 0.00000001d) body.RoundingIncrement = 0.00000001d;
-                    else if (converted > (double)1e+18) body.RoundingIncrement = (double)1e+18;
+                    else if (converted > 1e+18) body.RoundingIncrement = 1e+18;
                     else body.RoundingIncrement = converted;
                 }
             }
@@ -838,7 +837,7 @@ namespace REX.Controls.Forms.CREXEditbox
                         // two imperial types are affected.
                         if (frac == -1) incr = 0.5;
                         else if (frac == -2) incr = 1.0d;
-                        else if (frac >= 0) incr = (2 / 24.0d) / Math.Pow(2.0d, frac);
+                        else if (frac >= 0) incr = (1 / 12.0d) / Math.Pow(2.0d, frac);
                         body.RoundingIncrement = incr;
                     }
                 }
@@ -1297,8 +1296,6 @@ namespace REX.Controls.Forms.CREXEditbox
         /// </summary>
         public double CountExpression(string expression)
         {
-            var cc = REX.Mathematics.REXCalculator.Calculator;
-
             // Any Latin letter rejects the expression before evaluation, so unit names that
             // UnitMetricDecimal did not convert fail here as eFORMAT.
             System.Text.RegularExpressions.Regex RegCheck = new System.Text.RegularExpressions.Regex(@"[a-zA-Z]");
@@ -1312,12 +1309,10 @@ namespace REX.Controls.Forms.CREXEditbox
             {
                 try
                 {
-                    double value = 0.0d;
                     // State is eOK before evaluation and becomes eUNKNOWN if the calculator
                     // throws. The original exception is not kept.
                     State = EControlState.eOK;
-                    value = cc.CountExpression(expression, Separator);
-                    return value;
+                    return REX.Mathematics.REXCalculator.Calculator.CountExpression(expression, Separator);
                 }
                 catch (Exception ex) { State = EControlState.eUNKNOWN;
                     throw new UnitControlException();
@@ -1426,9 +1421,9 @@ namespace REX.Controls.Forms.CREXEditbox
             }
             try
             {
-                string ff = this.Separator ?? "";
-                string sep = System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
-                str = str.Replace(ff, sep);
+                string separator = this.Separator ?? "";
+                string cultureSeparator = System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
+                str = str.Replace(separator, cultureSeparator);
                 // The string is already trimmed, so only inner spaces remain. They become '?',
                 // which does not parse, so "1 5" is rejected.
                 str = str.Replace(" ", "?");
@@ -1535,11 +1530,11 @@ namespace REX.Controls.Forms.CREXEditbox
             if (this.Design.Feet == 0.0d) res = String.Format("{0:F}\"", Design.Inches);
             else res = String.Format("{0:D}' {1:F}\"", (long)Design.Feet, Design.Inches);
 
-            string sep = this.Separator ?? "";
-            string js = System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
+            string separator = this.Separator ?? "";
+            string cultureSeparator = System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
             // The numbers were written with the current culture's separator, which is swapped for
             // the body's Separator.
-            res = res.Replace(js, sep);
+            res = res.Replace(cultureSeparator, separator);
 
             return res;
         }
