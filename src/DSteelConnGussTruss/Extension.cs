@@ -492,16 +492,16 @@ namespace REX.DSteelConnGussTruss
                 m_CtrlChordBars = new UsrCtrlBars(); 
                 // This single table of bar images is shared by the chord, diagonal and post bar
                 // pages.
-                var t = new string[]
+                var barPositionImages = new string[]
                     {
                         "bar_fixl1","bar_fixl3","bar_fixl2","bar_fixl4","bar_fixl1","bar_fixl3","bar_fixc1","bar_fixc2","bar_fixc3","bar_CC_down","bar_CC_up","bar_CC_web","bar_LL_long_down","bar_LL_long_up","bar_LL_short_down","bar_LL_short_up"
 
                     };
-                CheckBitmap(t, checkSteelGussSources);
+                CheckBitmap(barPositionImages, checkSteelGussSources);
                 // Each 20-name table is indexed the same way: ten welded variants (L, 2L, C web, C
                 // up, C down, each single and double) followed by the same ten bolted. Tables
                 // handed to one BarsBitmapManager must keep this index order aligned.
-                var weldedAT = new string[]
+                var chordBarsLeftFlangeImages = new string[]
                 {
                         "Bar12_bar1_LUp_Welded","Bar12_bar1_2LUp_Welded","Bar12_bar1_LDown_Welded","Bar12_bar1_2LDown_Welded",
                         "Bar12_bar1_CWeb_Welded","Bar12_bar1_2CWeb_Welded","Bar12_bar1_CUp_Welded","Bar12_bar1_2CUp_Welded",
@@ -509,7 +509,7 @@ namespace REX.DSteelConnGussTruss
                         "Bar12_bar1_LDown_Bolted","Bar12_bar1_2LDown_Bolted","Bar12_bar1_CWeb_Bolted","Bar12_bar1_2CWeb_Bolted",
                         "Bar12_bar1_CUp_Bolted","Bar12_bar1_2CUp_Bolted","Bar12_bar1_CDown_Bolted","Bar12_bar1_2CDown_Bolted"
                 };
-                var weldedB = new string[]
+                var chordBarsContFlangeImages = new string[]
                 {
                         "Bar12_bar12_LUp_Welded","Bar12_bar12_2LUp_Welded","Bar12_bar12_LDown_Welded","Bar12_bar12_2LDown_Welded",
                         "Bar12_bar12_CWeb_Welded","Bar12_bar12_2CWeb_Welded","Bar12_bar12_CUp_Welded","Bar12_bar12_2CUp_Welded",
@@ -518,7 +518,7 @@ namespace REX.DSteelConnGussTruss
                         "Bar12_bar12_CUp_Bolted","Bar12_bar12_2CUp_Bolted","Bar12_bar12_CDown_Bolted","Bar12_bar12_2CDown_Bolted",
                 };
 
-                var weldedC = new string[]
+                var chordBarsRightFlangeImages = new string[]
                 {
                         "Bar12_bar2_LUp_Welded","Bar12_bar2_2LUp_Welded","Bar12_bar2_LDown_Welded","Bar12_bar2_2LDown_Welded",
                         "Bar12_bar2_CWeb_Welded","Bar12_bar2_2CWeb_Welded","Bar12_bar2_CUp_Welded","Bar12_bar2_2CUp_Welded",
@@ -526,7 +526,7 @@ namespace REX.DSteelConnGussTruss
                         "Bar12_bar2_LDown_Bolted","Bar12_bar2_2LDown_Bolted","Bar12_bar2_CWeb_Bolted","Bar12_bar2_2CWeb_Bolted",
                         "Bar12_bar2_CUp_Bolted","Bar12_bar2_2CUp_Bolted","Bar12_bar2_CDown_Bolted","Bar12_bar2_2CDown_Bolted"
                 };
-                var weldedDA = new string[]
+                var chordBarsLeftDiagImages = new string[]
                 {
                         "BarConn_bar3_LUp_Welded","BarConn_bar3_2LUp_Welded","BarConn_bar3_LDown_Welded","BarConn_bar3_2LDown_Welded",
                         "BarConn_bar3_CWeb_Welded","BarConn_bar3_2CWeb_Welded","BarConn_bar3_CUp_Welded","BarConn_bar3_2CUp_Welded",
@@ -534,7 +534,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar3_LDown_Bolted","BarConn_bar3_2LDown_Bolted","BarConn_bar3_CWeb_Bolted","BarConn_bar3_2CWeb_Bolted",
                         "BarConn_bar3_CUp_Bolted","BarConn_bar3_2CUp_Bolted","BarConn_bar3_CDown_Bolted","BarConn_bar3_2CDown_Bolted"
                 };
-                var weldedDB = new string[]
+                var chordBarsRightDiagImages = new string[]
                 {
                         "BarConn_bar5_LUp_Welded","BarConn_bar5_2LUp_Welded","BarConn_bar5_LDown_Welded","BarConn_bar5_2LDown_Welded",
                         "BarConn_bar5_CWeb_Welded","BarConn_bar5_2CWeb_Welded","BarConn_bar5_CUp_Welded","BarConn_bar5_2CUp_Welded",
@@ -542,7 +542,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar5_LDown_Bolted","BarConn_bar5_2LDown_Bolted","BarConn_bar5_CWeb_Bolted","BarConn_bar5_2CWeb_Bolted",
                         "BarConn_bar5_CUp_Bolted","BarConn_bar5_2CUp_Bolted","BarConn_bar5_CDown_Bolted","BarConn_bar5_2CDown_Bolted"
                 };
-                var weldedE = new string[]
+                var chordBarsPostImages = new string[]
                 {
                         "BarConn_bar4_LUp_Welded","BarConn_bar4_2LUp_Welded","BarConn_bar4_LDown_Welded","BarConn_bar4_2LDown_Welded",
                         "BarConn_bar4_CWeb_Welded","BarConn_bar4_2CWeb_Welded","BarConn_bar4_CUp_Welded","BarConn_bar4_2CUp_Welded",
@@ -551,7 +551,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar4_CUp_Bolted","BarConn_bar4_2CUp_Bolted","BarConn_bar4_CDown_Bolted","BarConn_bar4_2CDown_Bolted"
                 };
 
-                var weldedFA = new string[]
+                var diagonalBarsLeftFlangeImages = new string[]
                 {
                         "BarConn_bar1_LUp_Welded","BarConn_bar1_2LUp_Welded","BarConn_bar1_LDown_Welded","BarConn_bar1_2LDown_Welded",
                         "BarConn_bar1_CWeb_Welded","BarConn_bar1_2CWeb_Welded","BarConn_bar1_CUp_Welded","BarConn_bar1_2CUp_Welded",
@@ -560,7 +560,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar1_CUp_Bolted","BarConn_bar1_2CUp_Bolted","BarConn_bar1_CDown_Bolted","BarConn_bar1_2CDown_Bolted"
                 };
 
-                var weldedFB = new string[]
+                var diagonalBarsContFlangeImages = new string[]
                 {
                         "BarConn_bar12_LUp_Welded","BarConn_bar12_2LUp_Welded","BarConn_bar12_LDown_Welded","BarConn_bar12_2LDown_Welded",
                         "BarConn_bar12_CWeb_Welded","BarConn_bar12_2CWeb_Welded","BarConn_bar12_CUp_Welded","BarConn_bar12_2CUp_Welded",
@@ -569,7 +569,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar12_CUp_Bolted","BarConn_bar12_2CUp_Bolted","BarConn_bar12_CDown_Bolted","BarConn_bar12_2CDown_Bolted"
                 };
 
-                var weldedFC = new string[]
+                var diagonalBarsRightFlangeImages = new string[]
                 {
                         "BarConn_bar2_LUp_Welded","BarConn_bar2_2LUp_Welded","BarConn_bar2_LDown_Welded","BarConn_bar2_2LDown_Welded",
                         "BarConn_bar2_CWeb_Welded","BarConn_bar2_2CWeb_Welded","BarConn_bar2_CUp_Welded","BarConn_bar2_2CUp_Welded",
@@ -578,7 +578,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar2_CUp_Bolted","BarConn_bar2_2CUp_Bolted","BarConn_bar2_CDown_Bolted","BarConn_bar2_2CDown_Bolted"
                 };
 
-                var weldedGA = new string[]
+                var diagonalBarsLeftDiagImages = new string[]
                {
                         "Bar35_bar3_LUp_Welded","Bar35_bar3_2LUp_Welded","Bar35_bar3_LDown_Welded","Bar35_bar3_2LDown_Welded",
                         "Bar35_bar3_CWeb_Welded","Bar35_bar3_2CWeb_Welded","Bar35_bar3_CUp_Welded","Bar35_bar3_2CUp_Welded",
@@ -586,7 +586,7 @@ namespace REX.DSteelConnGussTruss
                         "Bar35_bar3_LDown_Bolted","Bar35_bar3_2LDown_Bolted","Bar35_bar3_CWeb_Bolted","Bar35_bar3_2CWeb_Bolted",
                         "Bar35_bar3_CUp_Bolted","Bar35_bar3_2CUp_Bolted","Bar35_bar3_CDown_Bolted","Bar35_bar3_2CDown_Bolted"
                };
-                var weldedGB = new string[]
+                var diagonalBarsRightDiagImages = new string[]
                {
                         "Bar35_bar5_LUp_Welded","Bar35_bar5_2LUp_Welded","Bar35_bar5_LDown_Welded","Bar35_bar5_2LDown_Welded",
                         "Bar35_bar5_CWeb_Welded","Bar35_bar5_2CWeb_Welded","Bar35_bar5_CUp_Welded","Bar35_bar5_2CUp_Welded",
@@ -594,7 +594,7 @@ namespace REX.DSteelConnGussTruss
                         "Bar35_bar5_LDown_Bolted","Bar35_bar5_2LDown_Bolted","Bar35_bar5_CWeb_Bolted","Bar35_bar5_2CWeb_Bolted",
                         "Bar35_bar5_CUp_Bolted","Bar35_bar5_2CUp_Bolted","Bar35_bar5_CDown_Bolted","Bar35_bar5_2CDown_Bolted"
                };
-                var weldedGC = new string[]
+                var diagonalBarsPostImages = new string[]
                {
                         "BarConn_bar4_LUp_Welded","BarConn_bar4_2LUp_Welded","BarConn_bar4_LDown_Welded","BarConn_bar4_2LDown_Welded",
                         "BarConn_bar4_CWeb_Welded","BarConn_bar4_2CWeb_Welded","BarConn_bar4_CUp_Welded","BarConn_bar4_2CUp_Welded",
@@ -602,7 +602,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar4_LDown_Bolted","BarConn_bar4_2LDown_Bolted","BarConn_bar4_CWeb_Bolted","BarConn_bar4_2CWeb_Bolted",
                         "BarConn_bar4_CUp_Bolted","BarConn_bar4_2CUp_Bolted","BarConn_bar4_CDown_Bolted","BarConn_bar4_2CDown_Bolted"
                };
-                var weldedGD = new string[]
+                var postBarsLeftFlangeImages = new string[]
                {
                         "BarConn_bar1_LUp_Welded","BarConn_bar1_2LUp_Welded","BarConn_bar1_LDown_Welded","BarConn_bar1_2LDown_Welded",
                         "BarConn_bar1_CWeb_Welded","BarConn_bar1_2CWeb_Welded","BarConn_bar1_CUp_Welded","BarConn_bar1_2CUp_Welded",
@@ -610,7 +610,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar1_LDown_Bolted","BarConn_bar1_2LDown_Bolted","BarConn_bar1_CWeb_Bolted","BarConn_bar1_2CWeb_Bolted",
                         "BarConn_bar1_CUp_Bolted","BarConn_bar1_2CUp_Bolted","BarConn_bar1_CDown_Bolted","BarConn_bar1_2CDown_Bolted"
                };
-                var weldedGE = new string[]
+                var postBarsContFlangeImages = new string[]
                {
                         "BarConn_bar12_LUp_Welded","BarConn_bar12_2LUp_Welded","BarConn_bar12_LDown_Welded","BarConn_bar12_2LDown_Welded",
                         "BarConn_bar12_CWeb_Welded","BarConn_bar12_2CWeb_Welded","BarConn_bar12_CUp_Welded","BarConn_bar12_2CUp_Welded",
@@ -619,7 +619,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar12_CUp_Bolted","BarConn_bar12_2CUp_Bolted","BarConn_bar12_CDown_Bolted","BarConn_bar12_2CDown_Bolted"
                };
 
-                var weldedGF = new string[]
+                var postBarsRightFlangeImages = new string[]
                {
                         "BarConn_bar2_LUp_Welded","BarConn_bar2_2LUp_Welded","BarConn_bar2_LDown_Welded","BarConn_bar2_2LDown_Welded",
                         "BarConn_bar2_CWeb_Welded","BarConn_bar2_2CWeb_Welded","BarConn_bar2_CUp_Welded","BarConn_bar2_2CUp_Welded",
@@ -628,7 +628,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar2_CUp_Bolted","BarConn_bar2_2CUp_Bolted","BarConn_bar2_CDown_Bolted","BarConn_bar2_2CDown_Bolted"
                };
 
-                var weldedHA = new string[]
+                var postBarsLeftDiagImages = new string[]
             {
                         "BarConn_bar3_LUp_Welded","BarConn_bar3_2LUp_Welded","BarConn_bar3_LDown_Welded","BarConn_bar3_2LDown_Welded",
                         "BarConn_bar3_CWeb_Welded","BarConn_bar3_2CWeb_Welded","BarConn_bar3_CUp_Welded","BarConn_bar3_2CUp_Welded",
@@ -637,7 +637,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar3_CUp_Bolted","BarConn_bar3_2CUp_Bolted","BarConn_bar3_CDown_Bolted","BarConn_bar3_2CDown_Bolted"
             };
 
-                var weldedHB = new string[]
+                var postBarsRightDiagImages = new string[]
            {
                         "BarConn_bar5_LUp_Welded","BarConn_bar5_2LUp_Welded","BarConn_bar5_LDown_Welded","BarConn_bar5_2LDown_Welded",
                         "BarConn_bar5_CWeb_Welded","BarConn_bar5_2CWeb_Welded","BarConn_bar5_CUp_Welded","BarConn_bar5_2CUp_Welded",
@@ -645,7 +645,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar5_LDown_Bolted","BarConn_bar5_2LDown_Bolted","BarConn_bar5_CWeb_Bolted","BarConn_bar5_2CWeb_Bolted",
                         "BarConn_bar5_CUp_Bolted","BarConn_bar5_2CUp_Bolted","BarConn_bar5_CDown_Bolted","BarConn_bar5_2CDown_Bolted"
            };
-                var weldedHC = new string[]
+                var postBarsPostImages = new string[]
            {
                         "Bar4_bar4_LUp_Welded","Bar4_bar4_2LUp_Welded","Bar4_bar4_LDown_Welded","Bar4_bar4_2LDown_Welded",
                         "Bar4_bar4_CWeb_Welded","Bar4_bar4_2CWeb_Welded","Bar4_bar4_CUp_Welded","Bar4_bar4_2CUp_Welded",
@@ -653,56 +653,56 @@ namespace REX.DSteelConnGussTruss
                         "Bar4_bar4_LDown_Bolted","Bar4_bar4_2LDown_Bolted","Bar4_bar4_CWeb_Bolted","Bar4_bar4_2CWeb_Bolted",
                         "Bar4_bar4_CUp_Bolted","Bar4_bar4_2CUp_Bolted","Bar4_bar4_CDown_Bolted","Bar4_bar4_2CDown_Bolted"
            };
-                CheckBitmap(weldedAT, checkSteelGussSources);
-                CheckBitmap(weldedC, checkSteelGussSources);
+                CheckBitmap(chordBarsLeftFlangeImages, checkSteelGussSources);
+                CheckBitmap(chordBarsRightFlangeImages, checkSteelGussSources);
 
-                CheckBitmap(weldedDA, checkSteelGussSources);
-                CheckBitmap(weldedE, checkSteelGussSources);
-                CheckBitmap(weldedDB, checkSteelGussSources);
+                CheckBitmap(chordBarsLeftDiagImages, checkSteelGussSources);
+                CheckBitmap(chordBarsPostImages, checkSteelGussSources);
+                CheckBitmap(chordBarsRightDiagImages, checkSteelGussSources);
                 // The offset-image argument always has five slots. The chord page fills slots 0
                 // and 1, the diagonal page slots 2 and 4, and the post page slot 3. A null slot
                 // means that position has no offset image.
-                m_CtrlChordBars.SetProperties(this, new BarsBitmapManager(this, weldedAT, weldedC, weldedB, weldedDA, weldedE, weldedDB, new[] {
+                m_CtrlChordBars.SetProperties(this, new BarsBitmapManager(this, chordBarsLeftFlangeImages, chordBarsRightFlangeImages, chordBarsContFlangeImages, chordBarsLeftDiagImages, chordBarsPostImages, chordBarsRightDiagImages, new[] {
                     "Bar12_bar1_Angle_Offset",
                     "Bar12_bar2_Angle_Offset",
                     null,
                     null,
                     null
-                }, DiagSections.flange), t, DiagSections.flange);
+                }, DiagSections.flange), barPositionImages, DiagSections.flange);
 
-                CheckBitmap(weldedFA, checkSteelGussSources);
-                CheckBitmap(weldedFC, checkSteelGussSources);
-                CheckBitmap(weldedGA, checkSteelGussSources);
-                CheckBitmap(weldedGC, checkSteelGussSources);
-                CheckBitmap(weldedGB, checkSteelGussSources);
+                CheckBitmap(diagonalBarsLeftFlangeImages, checkSteelGussSources);
+                CheckBitmap(diagonalBarsRightFlangeImages, checkSteelGussSources);
+                CheckBitmap(diagonalBarsLeftDiagImages, checkSteelGussSources);
+                CheckBitmap(diagonalBarsPostImages, checkSteelGussSources);
+                CheckBitmap(diagonalBarsRightDiagImages, checkSteelGussSources);
                 // The diagonal and post bar pages are built the same way as the chord page,
                 // differing only in their tables, offset slots and DiagSections value.
                 m_CtrlDiagonalsBarsNew = new UsrCtrlBars();
-                m_CtrlDiagonalsBarsNew.SetProperties(this, new BarsBitmapManager(this, weldedFA, weldedFC, weldedFB, weldedGA, weldedGC, weldedGB, new[]
+                m_CtrlDiagonalsBarsNew.SetProperties(this, new BarsBitmapManager(this, diagonalBarsLeftFlangeImages, diagonalBarsRightFlangeImages, diagonalBarsContFlangeImages, diagonalBarsLeftDiagImages, diagonalBarsPostImages, diagonalBarsRightDiagImages, new[]
                 {
                       null,
                       null,
                       "Bar35_bar3_Angle_Offset",
                       null,
                       "Bar35_bar5_Angle_Offset"
-                }, DiagSections.diag), t, DiagSections.diag);
+                }, DiagSections.diag), barPositionImages, DiagSections.diag);
 
-                CheckBitmap(weldedGD, checkSteelGussSources);
-                CheckBitmap(weldedGF, checkSteelGussSources);
-                CheckBitmap(weldedHA, checkSteelGussSources);
-                CheckBitmap(weldedHC, checkSteelGussSources);
-                CheckBitmap(weldedHB, checkSteelGussSources);
+                CheckBitmap(postBarsLeftFlangeImages, checkSteelGussSources);
+                CheckBitmap(postBarsRightFlangeImages, checkSteelGussSources);
+                CheckBitmap(postBarsLeftDiagImages, checkSteelGussSources);
+                CheckBitmap(postBarsPostImages, checkSteelGussSources);
+                CheckBitmap(postBarsRightDiagImages, checkSteelGussSources);
                 m_CtrlPostBar = new UsrCtrlBars();
-                m_CtrlPostBar.SetProperties(this, new BarsBitmapManager(this, weldedGD, weldedGF, weldedGE, weldedHA, weldedHC, weldedHB, new[]
+                m_CtrlPostBar.SetProperties(this, new BarsBitmapManager(this, postBarsLeftFlangeImages, postBarsRightFlangeImages, postBarsContFlangeImages, postBarsLeftDiagImages, postBarsPostImages, postBarsRightDiagImages, new[]
                 {
                      null,
                      null,
                       null,
                       "Bar4_bar4_Angle_Offset",
                        null
-                        }, DiagSections.post), t, DiagSections.post);
+                        }, DiagSections.post), barPositionImages, DiagSections.post);
                 // BarConnectors
-                var welded1QA = new string[]
+                var chordConnectorsLeftFlangeImages = new string[]
                 {
                         "Conn12_bar1_LUp_Welded","Conn12_bar1_2LUp_Welded","Conn12_bar1_LDown_Welded","Conn12_bar1_2LDown_Welded",
                         "Conn12_bar1_CWeb_Welded","Conn12_bar1_2CWeb_Welded","Conn12_bar1_CUp_Welded","Conn12_bar1_2CUp_Welded",
@@ -713,7 +713,7 @@ namespace REX.DSteelConnGussTruss
                         "Conn12_bar1_CWeb_Welded_CM66","Conn12_bar1_2CWeb_Welded_CM66","Conn12_bar1_CUp_Welded_CM66","Conn12_bar1_2CUp_Welded_CM66",
                         "Conn12_bar1_CDown_Welded_CM66","Conn12_bar1_2CDown_Welded_CM66"
                 };
-                var welded1QB = new string[]
+                var chordConnectorsContFlangeImages = new string[]
                 {
                         "Conn12_bar12_LUp_Welded","Conn12_bar12_2LUp_Welded","Conn12_bar12_LDown_Welded","Conn12_bar12_2LDown_Welded",
                         "Conn12_bar12_CWeb_Welded","Conn12_bar12_2CWeb_Welded","Conn12_bar12_CUp_Welded","Conn12_bar12_2CUp_Welded",
@@ -724,7 +724,7 @@ namespace REX.DSteelConnGussTruss
                        "Conn12_bar1_CWeb_Welded_CM66","Conn12_bar1_2CWeb_Welded_CM66","Conn12_bar1_CUp_Welded_CM66","Conn12_bar1_2CUp_Welded_CM66",
                        "Conn12_bar1_CDown_Welded_CM66","Conn12_bar1_2CDown_Welded_CM66"
                 };
-                var welded1QC = new string[]
+                var chordConnectorsRightFlangeImages = new string[]
                 {
                         "Conn12_bar2_LUp_Welded","Conn12_bar2_2LUp_Welded","Conn12_bar2_LDown_Welded","Conn12_bar2_2LDown_Welded",
                         "Conn12_bar2_CWeb_Welded","Conn12_bar2_2CWeb_Welded","Conn12_bar2_CUp_Welded","Conn12_bar2_2CUp_Welded",
@@ -738,7 +738,7 @@ namespace REX.DSteelConnGussTruss
 
                 // In the BarConn tables, entries 20 to 29 repeat the first ten welded names, which
                 // keeps every connector table at the same length of 30.
-                var welded1QD = new string[]
+                var chordConnectorsLeftDiagImages = new string[]
                 {
                         "BarConn_bar3_LUp_Welded","BarConn_bar3_2LUp_Welded","BarConn_bar3_LDown_Welded","BarConn_bar3_2LDown_Welded",
                         "BarConn_bar3_CWeb_Welded","BarConn_bar3_2CWeb_Welded","BarConn_bar3_CUp_Welded","BarConn_bar3_2CUp_Welded",
@@ -750,7 +750,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar3_CDown_Welded","BarConn_bar3_2CDown_Welded"
 
                 };
-                var welded1QE = new string[]
+                var chordConnectorsRightDiagImages = new string[]
                 {
                         "BarConn_bar5_LUp_Welded","BarConn_bar5_2LUp_Welded","BarConn_bar5_LDown_Welded","BarConn_bar5_2LDown_Welded",
                         "BarConn_bar5_CWeb_Welded","BarConn_bar5_2CWeb_Welded","BarConn_bar5_CUp_Welded","BarConn_bar5_2CUp_Welded",
@@ -762,7 +762,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar5_CDown_Welded","BarConn_bar5_2CDown_Welded"
 
                 };
-                var welded1QF = new string[]
+                var chordConnectorsPostImages = new string[]
                 {
                         "BarConn_bar4_LUp_Welded","BarConn_bar4_2LUp_Welded","BarConn_bar4_LDown_Welded","BarConn_bar4_2LDown_Welded",
                         "BarConn_bar4_CWeb_Welded","BarConn_bar4_2CWeb_Welded","BarConn_bar4_CUp_Welded","BarConn_bar4_2CUp_Welded",
@@ -774,7 +774,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar4_CDown_Welded","BarConn_bar4_2CDown_Welded"
                 };
 
-                var welded1QG = new string[]
+                var diagonalConnectorsLeftFlangeImages = new string[]
                 {
                         "BarConn_bar1_LUp_Welded","BarConn_bar1_2LUp_Welded","BarConn_bar1_LDown_Welded","BarConn_bar1_2LDown_Welded",
                         "BarConn_bar1_CWeb_Welded","BarConn_bar1_2CWeb_Welded","BarConn_bar1_CUp_Welded","BarConn_bar1_2CUp_Welded",
@@ -786,7 +786,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar1_CDown_Welded","BarConn_bar1_2CDown_Welded"
                 };
 
-                var welded1QH = new string[]
+                var diagonalConnectorsContFlangeImages = new string[]
                 {
                         "BarConn_bar12_LUp_Welded","BarConn_bar12_2LUp_Welded","BarConn_bar12_LDown_Welded","BarConn_bar12_2LDown_Welded",
                         "BarConn_bar12_CWeb_Welded","BarConn_bar12_2CWeb_Welded","BarConn_bar12_CUp_Welded","BarConn_bar12_2CUp_Welded",
@@ -797,7 +797,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar12_CWeb_Welded","BarConn_bar12_2CWeb_Welded","BarConn_bar12_CUp_Welded","BarConn_bar12_2CUp_Welded",
                         "BarConn_bar12_CDown_Welded","BarConn_bar12_2CDown_Welded"
                 };
-                var welded1QI = new string[]
+                var diagonalConnectorsRightFlangeImages = new string[]
                 {
                         "BarConn_bar2_LUp_Welded","BarConn_bar2_2LUp_Welded","BarConn_bar2_LDown_Welded","BarConn_bar2_2LDown_Welded",
                         "BarConn_bar2_CWeb_Welded","BarConn_bar2_2CWeb_Welded","BarConn_bar2_CUp_Welded","BarConn_bar2_2CUp_Welded",
@@ -809,7 +809,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar2_CDown_Welded","BarConn_bar2_2CDown_Welded"
                 };
 
-                var welded1QJ = new string[]
+                var diagonalConnectorsLeftDiagImages = new string[]
                 {
                         "Conn35_bar3_LUp_Welded","Conn35_bar3_2LUp_Welded","Conn35_bar3_LDown_Welded","Conn35_bar3_2LDown_Welded",
                         "Conn35_bar3_CWeb_Welded","Conn35_bar3_2CWeb_Welded","Conn35_bar3_CUp_Welded","Conn35_bar3_2CUp_Welded",
@@ -820,7 +820,7 @@ namespace REX.DSteelConnGussTruss
                        "Conn35_bar3_CWeb_Welded_CM66","Conn35_bar3_2CWeb_Welded_CM66","Conn35_bar3_CUp_Welded_CM66","Conn35_bar3_2CUp_Welded_CM66",
                        "Conn35_bar3_CDown_Welded_CM66","Conn35_bar3_2CDown_Welded_CM66"
                 };
-                var welded1QK = new string[]
+                var diagonalConnectorsRightDiagImages = new string[]
                 {
                         "Conn35_bar5_LUp_Welded","Conn35_bar5_2LUp_Welded","Conn35_bar5_LDown_Welded","Conn35_bar5_2LDown_Welded",
                         "Conn35_bar5_CWeb_Welded","Conn35_bar5_2CWeb_Welded","Conn35_bar5_CUp_Welded","Conn35_bar5_2CUp_Welded",
@@ -831,7 +831,7 @@ namespace REX.DSteelConnGussTruss
                        "Conn35_bar5_CWeb_Welded_CM66","Conn35_bar5_2CWeb_Welded_CM66","Conn35_bar5_CUp_Welded_CM66","Conn35_bar5_2CUp_Welded_CM66",
                        "Conn35_bar5_CDown_Welded_CM66","Conn35_bar5_2CDown_Welded_CM66"
                 };
-                var welded1QL = new string[]
+                var diagonalConnectorsPostImages = new string[]
                 {
                         "BarConn_bar4_LUp_Welded","BarConn_bar4_2LUp_Welded","BarConn_bar4_LDown_Welded","BarConn_bar4_2LDown_Welded",
                         "BarConn_bar4_CWeb_Welded","BarConn_bar4_2CWeb_Welded","BarConn_bar4_CUp_Welded","BarConn_bar4_2CUp_Welded",
@@ -842,7 +842,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar4_CWeb_Welded","BarConn_bar4_2CWeb_Welded","BarConn_bar4_CUp_Welded","BarConn_bar4_2CUp_Welded",
                         "BarConn_bar4_CDown_Welded","BarConn_bar4_2CDown_Welded"
                 };
-                var welded1QM = new string[]
+                var postConnectorsLeftFlangeImages = new string[]
                 {
                         "BarConn_bar1_LUp_Welded","BarConn_bar1_2LUp_Welded","BarConn_bar1_LDown_Welded","BarConn_bar1_2LDown_Welded",
                         "BarConn_bar1_CWeb_Welded","BarConn_bar1_2CWeb_Welded","BarConn_bar1_CUp_Welded","BarConn_bar1_2CUp_Welded",
@@ -854,7 +854,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar1_CDown_Welded","BarConn_bar1_2CDown_Welded"
                 };
 
-                var welded1QN = new string[]
+                var postConnectorsContFlangeImages = new string[]
                 {
                         "BarConn_bar12_LUp_Welded","BarConn_bar12_2LUp_Welded","BarConn_bar12_LDown_Welded","BarConn_bar12_2LDown_Welded",
                         "BarConn_bar12_CWeb_Welded","BarConn_bar12_2CWeb_Welded","BarConn_bar12_CUp_Welded","BarConn_bar12_2CUp_Welded",
@@ -865,7 +865,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar12_CWeb_Welded","BarConn_bar12_2CWeb_Welded","BarConn_bar12_CUp_Welded","BarConn_bar12_2CUp_Welded",
                         "BarConn_bar12_CDown_Welded","BarConn_bar12_2CDown_Welded"
                 };
-                var welded1QO = new string[]
+                var postConnectorsRightFlangeImages = new string[]
                 {
                         "BarConn_bar2_LUp_Welded","BarConn_bar2_2LUp_Welded","BarConn_bar2_LDown_Welded","BarConn_bar2_2LDown_Welded",
                         "BarConn_bar2_CWeb_Welded","BarConn_bar2_2CWeb_Welded","BarConn_bar2_CUp_Welded","BarConn_bar2_2CUp_Welded",
@@ -877,7 +877,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar2_CDown_Welded","BarConn_bar2_2CDown_Welded"
                 };
 
-                var welded1QP = new string[]
+                var postConnectorsLeftDiagImages = new string[]
                 {
                         "BarConn_bar3_LUp_Welded","BarConn_bar3_2LUp_Welded","BarConn_bar3_LDown_Welded","BarConn_bar3_2LDown_Welded",
                         "BarConn_bar3_CWeb_Welded","BarConn_bar3_2CWeb_Welded","BarConn_bar3_CUp_Welded","BarConn_bar3_2CUp_Welded",
@@ -889,7 +889,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar3_CDown_Welded","BarConn_bar3_2CDown_Welded"
                 };
 
-                var welded1QR = new string[]
+                var postConnectorsRightDiagImages = new string[]
                 {
                         "BarConn_bar5_LUp_Welded","BarConn_bar5_2LUp_Welded","BarConn_bar5_LDown_Welded","BarConn_bar5_2LDown_Welded",
                         "BarConn_bar5_CWeb_Welded","BarConn_bar5_2CWeb_Welded","BarConn_bar5_CUp_Welded","BarConn_bar5_2CUp_Welded",
@@ -900,7 +900,7 @@ namespace REX.DSteelConnGussTruss
                         "BarConn_bar5_CWeb_Welded","BarConn_bar5_2CWeb_Welded","BarConn_bar5_CUp_Welded","BarConn_bar5_2CUp_Welded",
                         "BarConn_bar5_CDown_Welded","BarConn_bar5_2CDown_Welded"
                 };
-                var welded1QS = new string[]
+                var postConnectorsPostImages = new string[]
                 {
                         "Conn4_bar4_LUp_Welded","Conn4_bar4_2LUp_Welded","Conn4_bar4_LDown_Welded","Conn4_bar4_2LDown_Welded",
                         "Conn4_bar4_CWeb_Welded","Conn4_bar4_2CWeb_Welded","Conn4_bar4_CUp_Welded","Conn4_bar4_2CUp_Welded",
@@ -911,30 +911,30 @@ namespace REX.DSteelConnGussTruss
                        "Conn4_bar4_CWeb_Welded_CM66","Conn4_bar4_2CWeb_Welded_CM66","Conn4_bar4_CUp_Welded_CM66","Conn4_bar4_2CUp_Welded_CM66",
                        "Conn4_bar4_CDown_Welded_CM66","Conn4_bar4_2CDown_Welded_CM66"
                 };
-                CheckBitmap(welded1QA, checkSteelGussSources);
-                CheckBitmap(welded1QC, checkSteelGussSources);
-                CheckBitmap(welded1QD, checkSteelGussSources);
-                CheckBitmap(welded1QF, checkSteelGussSources);
-                CheckBitmap(welded1QE, checkSteelGussSources);
+                CheckBitmap(chordConnectorsLeftFlangeImages, checkSteelGussSources);
+                CheckBitmap(chordConnectorsRightFlangeImages, checkSteelGussSources);
+                CheckBitmap(chordConnectorsLeftDiagImages, checkSteelGussSources);
+                CheckBitmap(chordConnectorsPostImages, checkSteelGussSources);
+                CheckBitmap(chordConnectorsRightDiagImages, checkSteelGussSources);
                 m_CtrlChordConnectors = new UsrCtrlChordConnectors();
                 // Connector pages take no offset images, so null is passed in that slot.
-                m_CtrlChordConnectors.SetParameters(this, new BarsBitmapManager(this, welded1QA, welded1QC, welded1QB, welded1QD, welded1QF, welded1QE, null, DiagSections.flange), DiagSections.flange);
+                m_CtrlChordConnectors.SetParameters(this, new BarsBitmapManager(this, chordConnectorsLeftFlangeImages, chordConnectorsRightFlangeImages, chordConnectorsContFlangeImages, chordConnectorsLeftDiagImages, chordConnectorsPostImages, chordConnectorsRightDiagImages, null, DiagSections.flange), DiagSections.flange);
 
-                CheckBitmap(welded1QG, checkSteelGussSources);
-                CheckBitmap(welded1QI, checkSteelGussSources);
-                CheckBitmap(welded1QJ, checkSteelGussSources);
-                CheckBitmap(welded1QL, checkSteelGussSources);
-                CheckBitmap(welded1QK, checkSteelGussSources);
+                CheckBitmap(diagonalConnectorsLeftFlangeImages, checkSteelGussSources);
+                CheckBitmap(diagonalConnectorsRightFlangeImages, checkSteelGussSources);
+                CheckBitmap(diagonalConnectorsLeftDiagImages, checkSteelGussSources);
+                CheckBitmap(diagonalConnectorsPostImages, checkSteelGussSources);
+                CheckBitmap(diagonalConnectorsRightDiagImages, checkSteelGussSources);
                 m_CtrlDiagonalsConnectors = new UsrCtrlChordConnectors();
-                m_CtrlDiagonalsConnectors.SetParameters(this, new BarsBitmapManager(this, welded1QG, welded1QI, welded1QH, welded1QJ, welded1QL, welded1QK, null, DiagSections.diag), DiagSections.diag);
+                m_CtrlDiagonalsConnectors.SetParameters(this, new BarsBitmapManager(this, diagonalConnectorsLeftFlangeImages, diagonalConnectorsRightFlangeImages, diagonalConnectorsContFlangeImages, diagonalConnectorsLeftDiagImages, diagonalConnectorsPostImages, diagonalConnectorsRightDiagImages, null, DiagSections.diag), DiagSections.diag);
 
-                CheckBitmap(welded1QM, checkSteelGussSources);
-                CheckBitmap(welded1QO, checkSteelGussSources);
-                CheckBitmap(welded1QP, checkSteelGussSources);
-                CheckBitmap(welded1QS, checkSteelGussSources);
-                CheckBitmap(welded1QR, checkSteelGussSources);
+                CheckBitmap(postConnectorsLeftFlangeImages, checkSteelGussSources);
+                CheckBitmap(postConnectorsRightFlangeImages, checkSteelGussSources);
+                CheckBitmap(postConnectorsLeftDiagImages, checkSteelGussSources);
+                CheckBitmap(postConnectorsPostImages, checkSteelGussSources);
+                CheckBitmap(postConnectorsRightDiagImages, checkSteelGussSources);
                 m_CtrlPostConnectors = new UsrCtrlChordConnectors();
-                m_CtrlPostConnectors.SetParameters(this, new BarsBitmapManager(this, welded1QM, welded1QO, welded1QN, welded1QP, welded1QS, welded1QR, null, DiagSections.post), DiagSections.post);
+                m_CtrlPostConnectors.SetParameters(this, new BarsBitmapManager(this, postConnectorsLeftFlangeImages, postConnectorsRightFlangeImages, postConnectorsContFlangeImages, postConnectorsLeftDiagImages, postConnectorsPostImages, postConnectorsRightDiagImages, null, DiagSections.post), DiagSections.post);
 
 
 
@@ -955,7 +955,7 @@ namespace REX.DSteelConnGussTruss
                 CheckBitmap(plateConfigs, checkSteelGussSources);
                 m_CtrlPlate = new UsrCtrlPlate();
                 // Three plate image names are passed. The second and third are the same resource.
-                var resources = new[]
+                var plateImages = new[]
                 {
                 "BMP_Plate_Simple",
                 "BMP_Plate",
@@ -965,7 +965,7 @@ namespace REX.DSteelConnGussTruss
                 m_CtrlPlate.SetParameters(
                     this,
                     Data,
-                    resources,
+                    plateImages,
                     plateConfigs,
                     Properties.Resources.ResourceManager);
 
