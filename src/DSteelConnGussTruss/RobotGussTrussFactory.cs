@@ -334,7 +334,7 @@ namespace REX.DSteelConnGussTruss
             par.nb = jointBoltsH.Rows;
             par.e1 = ThisExtension.Units.BaseFromInterface(jointBoltsH.DistanceH1, enumUnits);
             par.e2 = ThisExtension.Units.BaseFromInterface(jointBoltsH.DistanceEB, enumUnits);
-            Converter.Convert(jointBoltsH.Spacing, ref par.pp, jointBoltsH.Rows, EUnitType.eUT_mm, (REXExtension)this.ThisExtension);
+            Converter.Convert(jointBoltsH.Spacing, ref par.pp, jointBoltsH.Rows, EUnitType.eUT_mm, this.ThisExtension);
         }
 
         /// <summary>
@@ -342,10 +342,10 @@ namespace REX.DSteelConnGussTruss
         /// </summary>
         private void GetData(DSteelConnGuss.Data.PlateBoltsParams par, RobotOM.RJointGussetSimpleAttachBoltsHorizontal jointBoltsH)
         {
-            jointBoltsH.Rows = (Int32)(par.nb);
+            jointBoltsH.Rows = par.nb;
             jointBoltsH.DistanceH1 = ThisExtension.Units.Interface(par.e1, enumUnits);
             jointBoltsH.DistanceEB = ThisExtension.Units.Interface(par.e2, enumUnits);
-            Converter.Convert(par.pp, jointBoltsH.Spacing, EUnitType.eUT_mm, (REXExtension)this.ThisExtension);
+            Converter.Convert(par.pp, jointBoltsH.Spacing, EUnitType.eUT_mm, this.ThisExtension);
         }
 
         private void SetData(ref DSteelConnGuss.Data.PlateBoltsParams par, RobotOM.RJointGussetSimpleAttachBoltsVertical jointBoltsV)
@@ -353,15 +353,15 @@ namespace REX.DSteelConnGussTruss
             par.nb = jointBoltsV.Rows;
             par.e1 = ThisExtension.Units.BaseFromInterface(jointBoltsV.DistanceH1, enumUnits);
             par.e2 = ThisExtension.Units.BaseFromInterface(jointBoltsV.DistanceEB, enumUnits);
-            Converter.Convert(jointBoltsV.Spacing, ref par.pp, jointBoltsV.Rows, EUnitType.eUT_mm, (REXExtension)this.ThisExtension);
+            Converter.Convert(jointBoltsV.Spacing, ref par.pp, jointBoltsV.Rows, EUnitType.eUT_mm, this.ThisExtension);
         }
 
         private void GetData(DSteelConnGuss.Data.PlateBoltsParams par, RobotOM.RJointGussetSimpleAttachBoltsVertical jointBoltsV)
         {
-            jointBoltsV.Rows = (Int32)(par.nb);
+            jointBoltsV.Rows = par.nb;
             jointBoltsV.DistanceH1 = ThisExtension.Units.Interface(par.e1, enumUnits);
             jointBoltsV.DistanceEB = ThisExtension.Units.Interface(par.e2, enumUnits);
-            Converter.Convert(par.pp, jointBoltsV.Spacing, EUnitType.eUT_mm, (REXExtension)this.ThisExtension);
+            Converter.Convert(par.pp, jointBoltsV.Spacing, EUnitType.eUT_mm, this.ThisExtension);
         }
 
         /// <summary>
@@ -443,7 +443,7 @@ namespace REX.DSteelConnGussTruss
 
 
             REX.Common.Robot.Tools.RobotDataManagers.ReadSectionData(jointDiag.Profile,
-                                        ref par.section, this.m_RobotApp, ((Extension)ThisExtension).Units, m_JointInfo.DefType);
+                                        ref par.section, this.m_RobotApp, ThisExtension.Units, m_JointInfo.DefType);
 
             bool isChannelProfile = RobotDataManagers.IsChannelProfile(par.section);
             // Isosceles is forced false for channels, so at most one of the two flags is set.
@@ -546,7 +546,7 @@ namespace REX.DSteelConnGussTruss
         /// </summary>
         private void SetData(ref DSteelConnGuss.Data.ConnectorParams par, RobotOM.RJointGussetDiagonale jointDiag)
         {
-            Converter.Convert(jointDiag.BoltsDiag.Spacing, ref par.spacing, jointDiag.BoltsDiag.Rows - 1, EUnitType.eUT_mm, (REXExtension)this.ThisExtension);
+            Converter.Convert(jointDiag.BoltsDiag.Spacing, ref par.spacing, jointDiag.BoltsDiag.Rows - 1, EUnitType.eUT_mm, this.ThisExtension);
             par.a = ThisExtension.Units.BaseFromInterface(jointDiag.WeldsDiag.ThickFlange, enumUnits);
             par.b = ThisExtension.Units.BaseFromInterface(jointDiag.WeldsDiag.ThickCorner, enumUnits);
             // A corner weld thickness of zero or less means there is no corner weld. The flag
@@ -604,11 +604,11 @@ namespace REX.DSteelConnGussTruss
             jointDiag.WeldsDiag.Length1 = ThisExtension.Units.Interface(par.l1, enumUnits);
             jointDiag.WeldsDiag.Length2 = ThisExtension.Units.Interface(par.l2, enumUnits);
             // The row count is set before the spacing vector is filled.
-            jointDiag.BoltsDiag.Rows = (Int32)(par.nb);
+            jointDiag.BoltsDiag.Rows = par.nb;
             jointDiag.BoltsDiag.DistanceH1 = ThisExtension.Units.Interface(par.e1, enumUnits);
             jointDiag.BoltsDiag.BoltAxisShift = ThisExtension.Units.Interface(par.e2, enumUnits);
             jointDiag.BoltsDiag.Diameter = ThisExtension.Units.Interface(par.diameter, enumUnits);
-            Converter.Convert(par.spacing, jointDiag.BoltsDiag.Spacing, EUnitType.eUT_mm, (REXExtension)this.ThisExtension);
+            Converter.Convert(par.spacing, jointDiag.BoltsDiag.Spacing, EUnitType.eUT_mm, this.ThisExtension);
             jointDiag.BoltsDiag.ClassName = par.cls;
             switch (par.shearPortion)
             {
@@ -793,7 +793,7 @@ namespace REX.DSteelConnGussTruss
                 // A fillet weld maps to model value 1. Every other weld type maps to 0.
                 coreData.plateConnectors.weldType = (DSteelConnGuss.Data.PlateConnectorsParams.WeldsConnType)(m_JointGussetSimple.Attachment.WeldType == RobotOM.IRJointWeldType.I_JWT_FILLET ? 1 : 0);
 
-                coreData.plateConnectors.isPlateToMainCorner = (m_JointGussetSimple.Attachment.IsPlateToMainCorner == 1) ? true : false;
+                coreData.plateConnectors.isPlateToMainCorner = m_JointGussetSimple.Attachment.IsPlateToMainCorner == TRUE;
 
                 // Only the post stays in use for a simple joint. The other four bars are marked as
                 // absent.
@@ -917,11 +917,11 @@ namespace REX.DSteelConnGussTruss
                 GetData(coreData.post.connector, m_JointGusset.DiagonalUp);
 
                 // Fix type value 0 means side. Any other value means upper edge.
-                m_JointGusset.FixType_FlangeLeft = (RobotOM.IRJointGussetFixType)((int)coreData.flangeLeft.fixType == 0 ? RobotOM.IRJointGussetFixType.I_JGF_TO_SIDE : RobotOM.IRJointGussetFixType.I_JGF_TO_UPPER_EDGE);
-                m_JointGusset.FixType_FlangeRight = (RobotOM.IRJointGussetFixType)((int)coreData.flangeRight.fixType == 0 ? RobotOM.IRJointGussetFixType.I_JGF_TO_SIDE : RobotOM.IRJointGussetFixType.I_JGF_TO_UPPER_EDGE);
-                m_JointGusset.FixType_DiagonalLeft = (RobotOM.IRJointGussetFixType)((int)coreData.diagonalLeft.fixType == 0 ? RobotOM.IRJointGussetFixType.I_JGF_TO_SIDE : RobotOM.IRJointGussetFixType.I_JGF_TO_UPPER_EDGE);
-                m_JointGusset.FixType_DiagonalUp = (RobotOM.IRJointGussetFixType)((int)coreData.post.fixType == 0 ? RobotOM.IRJointGussetFixType.I_JGF_TO_SIDE : RobotOM.IRJointGussetFixType.I_JGF_TO_UPPER_EDGE);
-                m_JointGusset.FixType_DiagonalRight = (RobotOM.IRJointGussetFixType)((int)coreData.diagonalRight.fixType == 0 ? RobotOM.IRJointGussetFixType.I_JGF_TO_SIDE : RobotOM.IRJointGussetFixType.I_JGF_TO_UPPER_EDGE);
+                m_JointGusset.FixType_FlangeLeft = (int)coreData.flangeLeft.fixType == 0 ? RobotOM.IRJointGussetFixType.I_JGF_TO_SIDE : RobotOM.IRJointGussetFixType.I_JGF_TO_UPPER_EDGE;
+                m_JointGusset.FixType_FlangeRight = (int)coreData.flangeRight.fixType == 0 ? RobotOM.IRJointGussetFixType.I_JGF_TO_SIDE : RobotOM.IRJointGussetFixType.I_JGF_TO_UPPER_EDGE;
+                m_JointGusset.FixType_DiagonalLeft = (int)coreData.diagonalLeft.fixType == 0 ? RobotOM.IRJointGussetFixType.I_JGF_TO_SIDE : RobotOM.IRJointGussetFixType.I_JGF_TO_UPPER_EDGE;
+                m_JointGusset.FixType_DiagonalUp = (int)coreData.post.fixType == 0 ? RobotOM.IRJointGussetFixType.I_JGF_TO_SIDE : RobotOM.IRJointGussetFixType.I_JGF_TO_UPPER_EDGE;
+                m_JointGusset.FixType_DiagonalRight = (int)coreData.diagonalRight.fixType == 0 ? RobotOM.IRJointGussetFixType.I_JGF_TO_SIDE : RobotOM.IRJointGussetFixType.I_JGF_TO_UPPER_EDGE;
 
                 m_JointGusset.ProfileCutting = coreData.gussetFlange.isContinuous12line ? (RobotOM.IRJointGussetFlangeProfileCutting.I_JGFPC_CONTINUES) : (RobotOM.IRJointGussetFlangeProfileCutting.I_JGFPC_INDIVIDUALLY);
 
@@ -950,7 +950,7 @@ namespace REX.DSteelConnGussTruss
                 // the other four bars are not sent.
                 GetData(coreData.post.bar, m_JointGussetSimple.Diagonale);
                 GetData(coreData.post.connector, m_JointGussetSimple.Diagonale);
-                m_JointGussetSimple.FixType = (RobotOM.IRJointGussetFixType)((int)coreData.post.fixType == 0 ? RobotOM.IRJointGussetFixType.I_JGF_TO_SIDE : RobotOM.IRJointGussetFixType.I_JGF_TO_UPPER_EDGE);
+                m_JointGussetSimple.FixType = (int)coreData.post.fixType == 0 ? RobotOM.IRJointGussetFixType.I_JGF_TO_SIDE : RobotOM.IRJointGussetFixType.I_JGF_TO_UPPER_EDGE;
 
                 GetData(coreData.plateConnectors.hBolts, m_JointGussetSimple.Attachment.BoltsAttach.Horizontal);
                 GetData(coreData.plateConnectors.vBolts, m_JointGussetSimple.Attachment.BoltsAttach.Vertical);
@@ -964,7 +964,7 @@ namespace REX.DSteelConnGussTruss
 
                 m_JointGussetSimple.Attachment.WeldType = (coreData.plateConnectors.weldType == DSteelConnGuss.Data.PlateConnectorsParams.WeldsConnType.fillet ? RobotOM.IRJointWeldType.I_JWT_FILLET : RobotOM.IRJointWeldType.I_JWT_GROOVE);
 
-                m_JointGussetSimple.Attachment.IsPlateToMainCorner = (coreData.plateConnectors.isPlateToMainCorner) ? 1 : 0;
+                m_JointGussetSimple.Attachment.IsPlateToMainCorner = (coreData.plateConnectors.isPlateToMainCorner) ? TRUE : FALSE;
             }
 
             if (m_JointServer == null)
