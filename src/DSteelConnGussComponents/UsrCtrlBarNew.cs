@@ -86,16 +86,16 @@ namespace REX.DSteelConnGussComponents
         }
 
         /// <summary>
-        /// A bar that does not exist shows only its (cleared) profile. continuous12 is false when
+        /// A bar that does not exist shows only its (cleared) profile. showOffset is false when
         /// bars 1 and 2 are one chord running through the joint: that chord ends nowhere near the
         /// plate, so it has no offset.
         /// </summary>
-        public void HideControls(bool exist, bool continuous12)
+        public void HideControls(bool exist, bool showOffset)
         {
             foreach (Control control in Controls)
                 if (control != m_ControlRobotProfile)
                     control.Visible = exist;
-            offsetEditBox.Visible = exist && continuous12;
+            offsetEditBox.Visible = exist && showOffset;
         }
 
         /// <summary>

@@ -54,53 +54,53 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
 
             // The extension passed in must be this module's Extension, otherwise the cast throws
             // before any field is used.
-            m_Data = ((Extension)(object)Ext).Data;
+            m_Data = ((Extension)Ext).Data;
         }
         public void ManageBitmaps(PictureBox pictureBox, bool isUseCM66)
         {
-            var lBP = m_Data.flangeLeft;
-            var rBP = m_Data.flangeRight;
-            var lDBP = m_Data.diagonalLeft;
-            var rDBP = m_Data.diagonalRight;
-            var pSP = m_Data.post;
+            var flangeLeft = m_Data.flangeLeft;
+            var flangeRight = m_Data.flangeRight;
+            var diagonalLeft = m_Data.diagonalLeft;
+            var diagonalRight = m_Data.diagonalRight;
+            var post = m_Data.post;
 
-            string lBP_bmp = null;
-            string rBP_bmp = null;
-            string lDBP_bmp = null;
-            string rDBP_bmp = null;
-            string pSP_bmp = null;
+            string flangeLeftImage = null;
+            string flangeRightImage = null;
+            string diagonalLeftImage = null;
+            string diagonalRightImage = null;
+            string postImage = null;
             // модификация плоскости фасонки
             if (m_Data.gussetFlange.isContinuous12line)
             {
-                if (lBP.exist)
+                if (flangeLeft.exist)
                 {
-                    lBP_bmp = BarBmp(lBP, m_ContFlange_images, isUseCM66);
+                    flangeLeftImage = BarBmp(flangeLeft, m_ContFlange_images, isUseCM66);
                 }
             }
             else
             {
-                if (lBP.exist)
+                if (flangeLeft.exist)
                 {
-                    lBP_bmp = BarBmp(lBP, m_LeftFlange_images, isUseCM66);
+                    flangeLeftImage = BarBmp(flangeLeft, m_LeftFlange_images, isUseCM66);
                 }
-                if (rBP.exist)
+                if (flangeRight.exist)
                 {
-                    rBP_bmp = BarBmp(rBP, m_RightFlange_images, isUseCM66);
+                    flangeRightImage = BarBmp(flangeRight, m_RightFlange_images, isUseCM66);
                 }
             }
 
             // остальные плоскости
-            if (lDBP.exist)
+            if (diagonalLeft.exist)
             {
-                lDBP_bmp = BarBmp(lDBP, m_LeftDiag_images, isUseCM66);
+                diagonalLeftImage = BarBmp(diagonalLeft, m_LeftDiag_images, isUseCM66);
             }
-            if (rDBP.exist)
+            if (diagonalRight.exist)
             {
-                rDBP_bmp = BarBmp(rDBP, m_RightDiag_images, isUseCM66);
+                diagonalRightImage = BarBmp(diagonalRight, m_RightDiag_images, isUseCM66);
             }
-            if (pSP.exist)
+            if (post.exist)
             {
-                pSP_bmp = BarBmp(pSP, m_Post_images, isUseCM66);
+                postImage = BarBmp(post, m_Post_images, isUseCM66);
             }
             // объединение картинок
             Bitmap bmp = new Bitmap(pictureBox.Width, pictureBox.Height);
@@ -112,44 +112,44 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
             // Draw order sets overlap: background, flanges, left diagonal, post, then right
             // diagonal on top; each overlay is drawn right after its member so the next member can
             // cover it.
-            if (lBP_bmp != null)
+            if (flangeLeftImage != null)
             {
                 // BarBmp can return null for an unmatched position or fix type; such a member is
                 // simply not drawn.
-                using (Bitmap member = (Bitmap)Properties.Resources.ResourceManager.GetObject(lBP_bmp))
+                using (Bitmap member = (Bitmap)Properties.Resources.ResourceManager.GetObject(flangeLeftImage))
                     g.DrawImage(member, 0, 0);
                 // An overlay is drawn only when its member picture was chosen.
                 if (m_ImgAdded != null && m_ImgAdded[0] != null)
                     using (Bitmap overlay = (Bitmap)Properties.Resources.ResourceManager.GetObject(m_ImgAdded[0]))
                         g.DrawImage(overlay, 0, 0); //flange_left
             }
-            if (rBP_bmp != null)
+            if (flangeRightImage != null)
             {
-                using (Bitmap member = (Bitmap)Properties.Resources.ResourceManager.GetObject(rBP_bmp))
+                using (Bitmap member = (Bitmap)Properties.Resources.ResourceManager.GetObject(flangeRightImage))
                     g.DrawImage(member, 0, 0);
                 if (m_ImgAdded != null && m_ImgAdded[1] != null)
                     using (Bitmap overlay = (Bitmap)Properties.Resources.ResourceManager.GetObject(m_ImgAdded[1]))
                         g.DrawImage(overlay, 0, 0); //flange_right
             }
-            if (lDBP_bmp != null)
+            if (diagonalLeftImage != null)
             {
-                using (Bitmap member = (Bitmap)Properties.Resources.ResourceManager.GetObject(lDBP_bmp))
+                using (Bitmap member = (Bitmap)Properties.Resources.ResourceManager.GetObject(diagonalLeftImage))
                     g.DrawImage(member, 0, 0);
                 if (m_ImgAdded != null && m_ImgAdded[2] != null)
                     using (Bitmap overlay = (Bitmap)Properties.Resources.ResourceManager.GetObject(m_ImgAdded[2]))
                         g.DrawImage(overlay, 0, 0); //diag_left
             }
-            if (pSP_bmp != null)
+            if (postImage != null)
             {
-                using (Bitmap member = (Bitmap)Properties.Resources.ResourceManager.GetObject(pSP_bmp))
+                using (Bitmap member = (Bitmap)Properties.Resources.ResourceManager.GetObject(postImage))
                     g.DrawImage(member, 0, 0);
                 if (m_ImgAdded != null && m_ImgAdded[3] != null)
                     using (Bitmap overlay = (Bitmap)Properties.Resources.ResourceManager.GetObject(m_ImgAdded[3]))
                         g.DrawImage(overlay, 0, 0); //post
             }
-            if (rDBP_bmp != null)
+            if (diagonalRightImage != null)
             {
-                using (Bitmap member = (Bitmap)Properties.Resources.ResourceManager.GetObject(rDBP_bmp))
+                using (Bitmap member = (Bitmap)Properties.Resources.ResourceManager.GetObject(diagonalRightImage))
                     g.DrawImage(member, 0, 0);
                 if (m_ImgAdded != null && m_ImgAdded[4] != null)
                     using (Bitmap overlay = (Bitmap)Properties.Resources.ResourceManager.GetObject(m_ImgAdded[4]))

@@ -119,7 +119,7 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
       // Guards UsrCtrlBars_VisibleChanged against refitting while the controls are being loaded;
       // cleared at the end.
       onSetDialogFlag = true;
-      Extension dc = (Extension)ThisExtension;
+      Extension extension = (Extension)ThisExtension;
 
       RJointProfile profL;
       RJointProfile profR;
@@ -128,24 +128,24 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
       // the boxes keep the state from the last visibility change.
       if (m_Data.globalParams.connectionType == Data.GlobalParams.ConnectionType.simple)
       {
-        profL = dc.RobotFactory.JointGussetSimple.Diagonale.Profile;
-        profR = dc.RobotFactory.JointGussetSimple.Diagonale.Profile;
+        profL = extension.RobotFactory.JointGussetSimple.Diagonale.Profile;
+        profR = extension.RobotFactory.JointGussetSimple.Diagonale.Profile;
       }
       else
       {
         switch (m_DiagSections)
         {
           case DiagSections.flange:
-            profL = dc.RobotFactory.JointGusset.FlangeLeft.Profile;
-            profR = dc.RobotFactory.JointGusset.FlangeRight.Profile;
+            profL = extension.RobotFactory.JointGusset.FlangeLeft.Profile;
+            profR = extension.RobotFactory.JointGusset.FlangeRight.Profile;
             break;
           case DiagSections.diag:
-            profL = dc.RobotFactory.JointGusset.DiagonalLeft.Profile;
-            profR = dc.RobotFactory.JointGusset.DiagonalRight.Profile;
+            profL = extension.RobotFactory.JointGusset.DiagonalLeft.Profile;
+            profR = extension.RobotFactory.JointGusset.DiagonalRight.Profile;
             break;
           default:
-            profL = dc.RobotFactory.JointGusset.DiagonalUp.Profile;
-            profR = dc.RobotFactory.JointGusset.DiagonalUp.Profile;
+            profL = extension.RobotFactory.JointGusset.DiagonalUp.Profile;
+            profR = extension.RobotFactory.JointGusset.DiagonalUp.Profile;
             break;
         }
 
@@ -165,8 +165,8 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
         }
       }
 
-      usrCtrlBarLeft.SetDialog(dc.RobotFactory.JointInfo, profL);
-      usrCtrlBarRight.SetDialog(dc.RobotFactory.JointInfo, profR);
+      usrCtrlBarLeft.SetDialog(extension.RobotFactory.JointInfo, profL);
+      usrCtrlBarRight.SetDialog(extension.RobotFactory.JointInfo, profR);
       m_bMgr.ManageBitmaps(this.pictureBox, false);
 
       onSetDialogFlag = false;
@@ -182,7 +182,7 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
       }
     }
 
-    public void FitProperControls(Data.BarParams barL, Data.BarParams barR, bool continuaous12)
+    public void FitProperControls(Data.BarParams barL, Data.BarParams barR, bool showOffset)
     {
       usrCtrlBarLeft.Enabled = barL.exist;
       usrCtrlBarLeft.m_ControlRobotProfile.Enable(barL.exist);
@@ -190,8 +190,8 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
       usrCtrlBarRight.Enabled = barR.exist;
       usrCtrlBarRight.m_ControlRobotProfile.Enable(barR.exist);
 
-      usrCtrlBarLeft.HideControls(barL.exist, continuaous12);
-      usrCtrlBarRight.HideControls(barR.exist, continuaous12);
+      usrCtrlBarLeft.HideControls(barL.exist, showOffset);
+      usrCtrlBarRight.HideControls(barR.exist, showOffset);
 
       if (m_DiagSections == DiagSections.flange)
       {

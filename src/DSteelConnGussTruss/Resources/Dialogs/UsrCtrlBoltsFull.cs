@@ -56,19 +56,19 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
             }
 
             // DFM
-            dfm = ((Extension)this.ThisExtension).DFM;
+            dfm = this.ThisExtension.DFM;
 
             // Specify Control boxes unit types
-            dfm.AddUnitObject((IUnitObject)e1EditBox, EUnitType.UT_Length_Additional, 1);
-            dfm.AddUnitObject((IUnitObject)e2EditBox, EUnitType.UT_Length_Additional, 1);
-            dfm.AddUnitObject((IUnitObject)nbEditBox, EUnitType.UT_Count, 1);
-            dfm.AddUnitObject((IUnitObject)ppEditBox, EUnitType.UT_Length_Additional, 1);
+            dfm.AddUnitObject(e1EditBox, EUnitType.UT_Length_Additional, 1);
+            dfm.AddUnitObject(e2EditBox, EUnitType.UT_Length_Additional, 1);
+            dfm.AddUnitObject(nbEditBox, EUnitType.UT_Count, 1);
+            dfm.AddUnitObject(ppEditBox, EUnitType.UT_Length_Additional, 1);
 
             // restrict minimal value of edit boxes
-            dfm.SetBaseMinValue((IUnitObject)e1EditBox, true, 0.000000000001);
-            dfm.SetBaseMinValue((IUnitObject)e2EditBox, true, 0.000000000001);
-            dfm.SetBaseMinValue((IUnitObject)nbEditBox, true, 1);
-            dfm.SetBaseMinValue((IUnitObject)ppEditBox, true, 0.000000000001);
+            dfm.SetBaseMinValue(e1EditBox, true, 0.000000000001);
+            dfm.SetBaseMinValue(e2EditBox, true, 0.000000000001);
+            dfm.SetBaseMinValue(nbEditBox, true, 1);
+            dfm.SetBaseMinValue(ppEditBox, true, 0.000000000001);
         }
 
         /// <summary>
@@ -86,8 +86,7 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
             dfm.SetDataBase(nbEditBox, m_Bolts.nb);
 
             // Spacings are entered as one list split by the culture's list separator.
-            string s = System.Threading.Thread.CurrentThread.CurrentCulture.TextInfo.ListSeparator;
-            ppEditBox.ComplexSeparator = s;    // separator in list
+            ppEditBox.ComplexSeparator = System.Threading.Thread.CurrentThread.CurrentCulture.TextInfo.ListSeparator;    // separator in list
             ppEditBox.ComplexSpaceSeparator = true;
             ppEditBox.ComplexUnitOnEnd = true;  // show unit only on end
             dfm.SetComplexDataBase(ppEditBox, m_Bolts.pp);
@@ -202,8 +201,7 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
 
         private void ppEditBox_Leave(object sender, System.EventArgs e)
         {
-            var pp = new List<double>();
-            pp = dfm.GetComplexDataBase(ppEditBox);
+            var pp = dfm.GetComplexDataBase(ppEditBox);
             int nb = (int)dfm.GetDataBase(nbEditBox);
             // The fallback must be read before the Clear below, so padding repeats the previously
             // stored last spacing.

@@ -289,34 +289,34 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
         if (base.ThisExtension.Layout.GetItem("L2") != null)
         {
           REXLayoutItem item = base.ThisExtension.Layout.GetItem("L2");
-          item.Visible = (m_Data.flangeLeft.exist || m_Data.flangeRight.exist) ? true : false; 
+          item.Visible = m_Data.flangeLeft.exist || m_Data.flangeRight.exist;
         }
         if (base.ThisExtension.Layout.GetItem("L5") != null)
         {
           REXLayoutItem item = base.ThisExtension.Layout.GetItem("L5");
-          item.Visible = (m_Data.flangeLeft.exist || m_Data.flangeRight.exist) ? true : false;
+          item.Visible = m_Data.flangeLeft.exist || m_Data.flangeRight.exist;
         }
 
         if (base.ThisExtension.Layout.GetItem("L3") != null)
         {
           REXLayoutItem item = base.ThisExtension.Layout.GetItem("L3");
-          item.Visible = (m_Data.diagonalLeft.exist || m_Data.diagonalRight.exist) ? true : false;
+          item.Visible = m_Data.diagonalLeft.exist || m_Data.diagonalRight.exist;
         }
         if (base.ThisExtension.Layout.GetItem("L6") != null)
         {
           REXLayoutItem item = base.ThisExtension.Layout.GetItem("L6");
-          item.Visible = (m_Data.diagonalLeft.exist || m_Data.diagonalRight.exist) ? true : false;
+          item.Visible = m_Data.diagonalLeft.exist || m_Data.diagonalRight.exist;
         }
 
         if (base.ThisExtension.Layout.GetItem("L4") != null)
         {
           REXLayoutItem item = base.ThisExtension.Layout.GetItem("L4");
-          item.Visible = m_Data.post.exist ? true : false;
+          item.Visible = m_Data.post.exist;
         }
         if (base.ThisExtension.Layout.GetItem("L7") != null)
         {
           REXLayoutItem item = base.ThisExtension.Layout.GetItem("L7");
-          item.Visible = m_Data.post.exist ? true : false;
+          item.Visible = m_Data.post.exist;
         }
         if (base.ThisExtension.Layout.GetItem("L9") != null)
         {
@@ -662,50 +662,49 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
     /// </summary>
     private Image GetBmpGeometry()
     {
-      Bitmap fixTypeBar3 = null, fixTypeBar4 = null, fixTypeBar5 = null, fixTypeBar1 = null, fixTypeBar12 = null, fixTypeBar2 = null;
-      Bitmap bitmapOut = new Bitmap(pictureBox.Width, pictureBox.Height);
+      Bitmap bar3Image = null, bar4Image = null, bar5Image = null, bar1Image = null, bar12Image = null, bar2Image = null;
 
       Bitmap bmpBack = (m_Data.globalParams.connectionType == Data.GlobalParams.ConnectionType.flange ? Properties.Resources.BMP_Plate_Background : Properties.Resources.BMP_Plate_Background);
       Graphics gr = Graphics.FromImage(bmpBack);
 
-      fixTypeBar3 = ((m_Data.diagonalLeft.fixType == Data.FixTypeParams.bolted) ? Properties.Resources.BMP_Geom_bar3_Bolted : Properties.Resources.BMP_Geom_bar3_Welded);
-      fixTypeBar4 = ((m_Data.post.fixType == Data.FixTypeParams.bolted) ? Properties.Resources.BMP_Geom_bar4_Bolted : Properties.Resources.BMP_Geom_bar4_Welded);
-      fixTypeBar5 = ((m_Data.diagonalRight.fixType == Data.FixTypeParams.bolted) ? Properties.Resources.BMP_Geom_bar5_Bolted : Properties.Resources.BMP_Geom_bar5_Welded);
+      bar3Image = ((m_Data.diagonalLeft.fixType == Data.FixTypeParams.bolted) ? Properties.Resources.BMP_Geom_bar3_Bolted : Properties.Resources.BMP_Geom_bar3_Welded);
+      bar4Image = ((m_Data.post.fixType == Data.FixTypeParams.bolted) ? Properties.Resources.BMP_Geom_bar4_Bolted : Properties.Resources.BMP_Geom_bar4_Welded);
+      bar5Image = ((m_Data.diagonalRight.fixType == Data.FixTypeParams.bolted) ? Properties.Resources.BMP_Geom_bar5_Bolted : Properties.Resources.BMP_Geom_bar5_Welded);
 
-      fixTypeBar1 = ((m_Data.flangeLeft.fixType == Data.FixTypeParams.bolted) ? Properties.Resources.BMP_Geom_bar1_Bolted : Properties.Resources.BMP_Geom_bar1_Welded);
-      fixTypeBar2 = ((m_Data.flangeRight.fixType == Data.FixTypeParams.bolted) ? Properties.Resources.BMP_Geom_bar2_Bolted : Properties.Resources.BMP_Geom_bar2_Welded);
+      bar1Image = ((m_Data.flangeLeft.fixType == Data.FixTypeParams.bolted) ? Properties.Resources.BMP_Geom_bar1_Bolted : Properties.Resources.BMP_Geom_bar1_Welded);
+      bar2Image = ((m_Data.flangeRight.fixType == Data.FixTypeParams.bolted) ? Properties.Resources.BMP_Geom_bar2_Bolted : Properties.Resources.BMP_Geom_bar2_Welded);
 
       // The continuous chord is drawn as one image, taking its fix type from bar 1, and carries no
       // member numbers.
-      fixTypeBar12 = ((m_Data.flangeLeft.fixType == Data.FixTypeParams.bolted) ? Properties.Resources.BMP_Geom_bar12_Bolted : Properties.Resources.BMP_Geom_bar12_Welded);
+      bar12Image = ((m_Data.flangeLeft.fixType == Data.FixTypeParams.bolted) ? Properties.Resources.BMP_Geom_bar12_Bolted : Properties.Resources.BMP_Geom_bar12_Welded);
 
       if (m_Data.globalParams.connectionType == Data.GlobalParams.ConnectionType.flange)
       {
         if (m_Data.gussetFlange.isContinuous12line)
         {
-          gr.DrawImage(fixTypeBar12, 0, 0);
+          gr.DrawImage(bar12Image, 0, 0);
         }
         else
         {
           if (m_Data.flangeLeft.exist)
           {
-            gr.DrawImage(fixTypeBar1, 0, 0);
+            gr.DrawImage(bar1Image, 0, 0);
             using (Bitmap number = Properties.Resources.BMP_bar1_Number) gr.DrawImage(number, 0, 0);
           }
           if (m_Data.flangeRight.exist)
           {
-            gr.DrawImage(fixTypeBar2, 0, 0);
+            gr.DrawImage(bar2Image, 0, 0);
             using (Bitmap number = Properties.Resources.BMP_bar2_Number) gr.DrawImage(number, 0, 0);
           }
         }
         if (m_Data.diagonalLeft.exist)
         {
-          gr.DrawImage(fixTypeBar3, 0, 0);
+          gr.DrawImage(bar3Image, 0, 0);
           using (Bitmap number = Properties.Resources.BMP_bar3_Number) gr.DrawImage(number, 0, 0);
         }
         if (m_Data.diagonalRight.exist)
         {
-          gr.DrawImage(fixTypeBar5, 0, 0);
+          gr.DrawImage(bar5Image, 0, 0);
           using (Bitmap number = Properties.Resources.BMP_bar5_Number) gr.DrawImage(number, 0, 0);
         }
       }
@@ -713,13 +712,12 @@ namespace REX.DSteelConnGussTruss.Resources.Dialogs
       // Drawn in both types. In the non-flange type the post is the only member shown.
       if (m_Data.post.exist)
       {
-        gr.DrawImage(fixTypeBar4, 0, 0);
+        gr.DrawImage(bar4Image, 0, 0);
         using (Bitmap number = Properties.Resources.BMP_bar4_Number) gr.DrawImage(number, 0, 0);
       }
       // Only the preview itself outlives this call.
       gr.Dispose();
-      bitmapOut.Dispose();
-      foreach (Bitmap member in new[] { fixTypeBar1, fixTypeBar2, fixTypeBar3, fixTypeBar4, fixTypeBar5, fixTypeBar12 })
+      foreach (Bitmap member in new[] { bar1Image, bar2Image, bar3Image, bar4Image, bar5Image, bar12Image })
         member.Dispose();
       return bmpBack;
     }
