@@ -163,22 +163,22 @@ namespace REX.DSteelConnGussComponents
 
         void UpdateRows()
         {
-            List<double> rows_tmp = new List<double>();
+            List<double> spacings = new List<double>();
 
-            int k = m_Connector.nb;
+            int nb = m_Connector.nb;
             // The spacing list always holds nb - 1 gaps. Missing gaps repeat the last stored gap,
             // or 60 mm (0.06 in base units) when none is stored, and extra gaps are dropped. For example, nb = 4 with
             // spacing [70] gives [70, 70, 70], and nb = 2 with [50, 60] gives [50]. An nb of 1 or
             // less gives an empty list.
-            double minimumRow = m_Connector.spacing.Count > 0 ? m_Connector.spacing[m_Connector.spacing.Count - 1] : 0.06;
-            for (int i = 0; i < k - 1; i++)
-                rows_tmp.Add( i < m_Connector.spacing.Count ? m_Connector.spacing[i] : minimumRow );
+            double padSpacing = m_Connector.spacing.Count > 0 ? m_Connector.spacing[m_Connector.spacing.Count - 1] : 0.06;
+            for (int i = 0; i < nb - 1; i++)
+                spacings.Add( i < m_Connector.spacing.Count ? m_Connector.spacing[i] : padSpacing );
 
             m_Connector.spacing.Clear();
-            for (int i = 0; i < k - 1; i++)
-                m_Connector.spacing.Add(rows_tmp[i]);
+            for (int i = 0; i < nb - 1; i++)
+                m_Connector.spacing.Add(spacings[i]);
 
-            dfm.SetComplexDataBase(SpacingEditBox, rows_tmp);
+            dfm.SetComplexDataBase(SpacingEditBox, spacings);
         }
 
         public void SetProperControls(bool conExist, bool isBolt, bool isContinuous)
@@ -301,30 +301,29 @@ namespace REX.DSteelConnGussComponents
 
         private void nbEditBox_Leave(object sender, EventArgs e)
         {
-            List<double> rows_tmp = new List<double>();
+            List<double> spacings = new List<double>();
 
             // This only refreshes the spacing box to nb - 1 gaps, padded as in UpdateRows.
             // m_Connector.spacing is left unchanged. The count is read through the DFM and a
             // fractional one is truncated, as SetData does.
-            int k = (int)dfm.GetDataBase(nbEditBox);
-            double minimumRow = m_Connector.spacing.Count > 0 ? m_Connector.spacing[m_Connector.spacing.Count - 1] : 0.06;
-            for (int i = 0; i < k - 1; i++)
-                rows_tmp.Add(i < m_Connector.spacing.Count ? m_Connector.spacing[i] : minimumRow);
+            int nb = (int)dfm.GetDataBase(nbEditBox);
+            double padSpacing = m_Connector.spacing.Count > 0 ? m_Connector.spacing[m_Connector.spacing.Count - 1] : 0.06;
+            for (int i = 0; i < nb - 1; i++)
+                spacings.Add(i < m_Connector.spacing.Count ? m_Connector.spacing[i] : padSpacing);
 
-            dfm.SetComplexDataBase(SpacingEditBox, rows_tmp);
+            dfm.SetComplexDataBase(SpacingEditBox, spacings);
         }
 
         private void SpacingEditBox_Leave(object sender, EventArgs e)
         {
-            List<double> rows_tmp = new List<double>();
-            rows_tmp = dfm.GetComplexDataBase(SpacingEditBox);
+            List<double> spacings = dfm.GetComplexDataBase(SpacingEditBox);
 
-            int k = (int)dfm.GetDataBase(nbEditBox);
+            int nb = (int)dfm.GetDataBase(nbEditBox);
             // Padding uses the last gap stored before the edit, not the last gap typed.
-            double minimumRow = m_Connector.spacing.Count > 0 ? m_Connector.spacing[m_Connector.spacing.Count - 1] : 0.06;
+            double padSpacing = m_Connector.spacing.Count > 0 ? m_Connector.spacing[m_Connector.spacing.Count - 1] : 0.06;
             m_Connector.spacing.Clear();
-            for (int i = 0; i < k - 1; i++)
-                m_Connector.spacing.Add(i < rows_tmp.Count ? rows_tmp[i] : minimumRow);
+            for (int i = 0; i < nb - 1; i++)
+                m_Connector.spacing.Add(i < spacings.Count ? spacings[i] : padSpacing);
 
             // This redisplays the stored list, so the box shows the trimmed or padded gaps.
             nbEditBox_Leave(nbEditBox, e);

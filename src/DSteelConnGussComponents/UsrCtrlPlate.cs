@@ -47,18 +47,18 @@ namespace REX.DSteelConnGussComponents {
         /// <param name="data">References to the different parts of the component</param>
         /// <param name="img">Connection type bitmaps list</param>
         /// <param name="combos">Plate type bitmaps list</param>
-        /// <param name="ResourceManager">Provides access to culture-specific resources</param>
-        public void SetParameters(REXExtension Ext, Data data, string[] img, string[] combos, ResourceManager ResourceManager) {
+        /// <param name="resourceManager">Provides access to culture-specific resources</param>
+        public void SetParameters(REXExtension Ext, Data data, string[] img, string[] combos, ResourceManager resourceManager) {
             ThisExtension = Ext; dfm = Ext.DFM; m_Data = data; m_Plate = m_Data.gussetPlate; // Data
             // img needs three names, in the order simple, cross, flange. Any other connection type
             // leaves the picture unchanged.
             switch (m_Data.globalParams.connectionType) { // setting the control box image
-                case Data.GlobalParams.ConnectionType.simple: pictureBox.Image = (Bitmap)ResourceManager.GetObject(img[0]); break;
-                case Data.GlobalParams.ConnectionType.cross: pictureBox.Image = (Bitmap)ResourceManager.GetObject(img[1]); break;
-                case Data.GlobalParams.ConnectionType.flange: pictureBox.Image = (Bitmap)ResourceManager.GetObject(img[2]); break;
+                case Data.GlobalParams.ConnectionType.simple: pictureBox.Image = (Bitmap)resourceManager.GetObject(img[0]); break;
+                case Data.GlobalParams.ConnectionType.cross: pictureBox.Image = (Bitmap)resourceManager.GetObject(img[1]); break;
+                case Data.GlobalParams.ConnectionType.flange: pictureBox.Image = (Bitmap)resourceManager.GetObject(img[2]); break;
             }
             // m_Combos order: 0 and 1 are the bolted layouts, 2 to 5 the welded ones.
-            m_Combos = combos; m_ResourceManager = ResourceManager; // points to the image collection
+            m_Combos = combos; m_ResourceManager = resourceManager; // points to the image collection
         }
         #endregion
 
@@ -248,10 +248,10 @@ namespace REX.DSteelConnGussComponents {
         /// Executes checked status changes
         /// </summary>
         private void rowsCheckBox_CheckedChanged(object sender, System.EventArgs e) {
-            CheckBox RaddioButton = sender as CheckBox;
+            CheckBox checkBox = sender as CheckBox;
             // Checked gives vertical and unchecked gives diagonal. The list is then rebuilt so its
             // selection follows.
-            m_Plate.profilePosition = RaddioButton.Checked ? Data.PlateParams.ProfilePosition.vertical : Data.PlateParams.ProfilePosition.diagonal;
+            m_Plate.profilePosition = checkBox.Checked ? Data.PlateParams.ProfilePosition.vertical : Data.PlateParams.ProfilePosition.diagonal;
             SetComboBitmaps();
         }
         #endregion

@@ -53,15 +53,15 @@ namespace REX.Common.Robot.Components
             if (m_RobotApp == null)
                 return;
 
-            RJointConnectionServer jointservr = m_RobotApp.Project.Connections;
+            RJointConnectionServer jointServer = m_RobotApp.Project.Connections;
             RJointConnectionInfo jointInfo;
 
-            IRobotNumbersArray jointAll = jointservr.GetAllNumbers();
+            IRobotNumbersArray jointNumbers = jointServer.GetAllNumbers();
             // Get is indexed from 1 to Count inclusive.
-            for (int i = 1; i <= jointAll.Count; i++)
+            for (int i = 1; i <= jointNumbers.Count; i++)
             {
-                int number = jointAll.Get(i);
-                jointInfo = jointservr.GetInfo(number);
+                int number = jointNumbers.Get(i);
+                jointInfo = jointServer.GetInfo(number);
 
                 if (jointInfo != null)
                 {
@@ -126,17 +126,17 @@ namespace REX.Common.Robot.Components
                     }
                 }
 
-                string Name = NameComboBox.Text;
+                string name = NameComboBox.Text;
                 // Exact, case-sensitive comparison. An empty combo text is stored as the name.
-                if (!Name.Equals(m_JointInfo.Name))
+                if (!name.Equals(m_JointInfo.Name))
                 {
-                    m_JointInfo.Name = Name;
+                    m_JointInfo.Name = name;
                     m_JointInfo.Type = UnknownConnectionType;
 
-                    if (NameComboBox.FindStringExact(Name) < 0)
+                    if (NameComboBox.FindStringExact(name) < 0)
                     {
-                        NameComboBox.Items.Add(Name);
-                        NameComboBox.SelectedItem = Name;
+                        NameComboBox.Items.Add(name);
+                        NameComboBox.SelectedItem = name;
                     }
                 }
             }

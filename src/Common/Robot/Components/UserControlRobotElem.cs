@@ -14,7 +14,7 @@ namespace REX.Common.Robot.Components
         /// <summary>
         /// The bar-number label is hidden for joints of this DefType.
         /// </summary>
-        const RobotOM.IRJointConnectionDefType ConnectionsDefType = (RobotOM.IRJointConnectionDefType)1;
+        const RobotOM.IRJointConnectionDefType ConnectionsDefType = RobotOM.IRJointConnectionDefType.I_JCDT_WIZARD;
 
         RobotOM.RJointConnectionInfo m_JointInfo;
         RobotOM.RJointProfile m_Profile;

@@ -113,11 +113,11 @@ namespace REX.Common.Robot.Components
             m_JointInfo = JointInfo;
     
             // LoadSteelMaterials receives the array by ref and may replace it.
-            string[] materialName = new string[1];
-            RobotDataManagers.LoadSteelMaterials(ref materialName, m_RobotApp); 
+            string[] materialNames = new string[1];
+            RobotDataManagers.LoadSteelMaterials(ref materialNames, m_RobotApp); 
      
             this.materialCombo.Items.Clear();
-            this.materialCombo.Items.AddRange(materialName);
+            this.materialCombo.Items.AddRange(materialNames);
             int ind = 0;
 
                       
