@@ -222,9 +222,9 @@ namespace REX.DSteelConnGussComponents {
             // Only BoltedRadioButton is wired to this handler. Checking Welded unchecks Bolted in
             // the same group box, which also raises this event. So Checked true means bolted and
             // false means welded.
-            RadioButton RaddioButton = sender as RadioButton;
-            m_Plate.fixType = RaddioButton.Checked ? Data.FixTypeParams.bolted : Data.FixTypeParams.welded;
-            rowsCheckBox.Enabled = RaddioButton.Checked;
+            RadioButton radioButton = sender as RadioButton;
+            m_Plate.fixType = radioButton.Checked ? Data.FixTypeParams.bolted : Data.FixTypeParams.welded;
+            rowsCheckBox.Enabled = radioButton.Checked;
             // Rebuilding sets SelectedIndex, and the flag is off here.
             // typeComboBox_SelectedIndexChanged then stores the layout derived for the new fixing
             // type.
